@@ -1,0 +1,32 @@
+namespace com.ralderia.codebeamer.persistence.dto.@base
+{
+
+	/// <summary>
+	/// Identifies points which cam contain an unlimited number of references.
+	/// </summary>
+    public interface ReferenceHolderDto
+	{
+		ReferenceDto getReference();
+	}
+	/// <summary>
+	/// Holds the shared accessor that reads the reference from any ReferenceHolderDto.
+	/// </summary>
+	public struct ReferenceHolderDto_Fields
+	{
+		public readonly static ReferenceAccessor Accessor;
+		static ReferenceHolderDto_Fields()
+		{
+			Accessor = new AnonymousClassReferenceAccessor();
+		}
+	}
+
+    public class AnonymousClassReferenceAccessor : ReferenceAccessor
+    {
+        public virtual ReferenceDto getReference(object holder)
+        {
+            // A null holder yields null. A holder that is not a ReferenceHolderDto throws
+            // InvalidCastException.
+            return (holder != null ? ((ReferenceHolderDto)holder).getReference() : null);
+        }
+    } 
+}
