@@ -1,6 +1,5 @@
 namespace com.ralderia.codebeamer.persistence.dto {
 	using System;
-	using ReflectionToStringBuilder = org.apache.commons.lang.builder.ReflectionToStringBuilder;
 
 
 	/// <summary>

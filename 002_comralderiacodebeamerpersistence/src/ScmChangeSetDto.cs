@@ -1,10 +1,8 @@
 namespace com.ralderia.codebeamer.persistence.dto {
 	using System;
-	using ValidatorConstants = com.ralderia.codebeamer.controller.util.ValidatorConstants;
 	using AbstractCommentDto = com.ralderia.codebeamer.persistence.dto.@base.AbstractCommentDto;
 	using ProjectAwareDto = com.ralderia.codebeamer.persistence.dto.@base.ProjectAwareDto;
 	using ReferableDto = com.ralderia.codebeamer.persistence.dto.@base.ReferableDto;
-	using ShorteningFunctions = com.ralderia.codebeamer.utils.transform.ShorteningFunctions;
 
 
 	/// <summary>

@@ -3,7 +3,6 @@ namespace com.ralderia.codebeamer.persistence.dto {
 	using IndexableDto = com.ralderia.codebeamer.persistence.dto.@base.IndexableDto;
 	using NamedDto = com.ralderia.codebeamer.persistence.dto.@base.NamedDto;
 	using ReferableDto = com.ralderia.codebeamer.persistence.dto.@base.ReferableDto;
-	using SourceFileIndexEntryDto = com.ralderia.codebeamer.persistence.dto.linuxsource.SourceFileIndexEntryDto;
 
 	/// <summary>
 	/// DTO for source file persistent entity. </summary>

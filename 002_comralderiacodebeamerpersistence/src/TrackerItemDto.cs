@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using System.Collections;
-using intl.java;
 using com.ralderia.codebeamer.persistence.util;
 using com.ralderia.codebeamer.persistence.dto.@base;
 using org.apache.commons.lang;

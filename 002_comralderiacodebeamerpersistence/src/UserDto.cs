@@ -552,7 +552,7 @@ namespace com.ralderia.codebeamer.persistence.dto
 				if (obj is UserDto)
 				{
 					int? id = ((UserDto) obj).getId();
-					return getId() == (object)id || (getId() != null && id != null && getId().Equals(id));
+					return getId() == id || (getId() != null && id != null && getId().Equals(id));
 				}
 				if (obj is GenericPrincipal)
 				{

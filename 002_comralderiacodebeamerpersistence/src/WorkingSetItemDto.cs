@@ -1,6 +1,5 @@
 namespace com.ralderia.codebeamer.persistence.dto {
 	using System;
-	using EntityUtils = com.ralderia.codebeamer.persistence.util.EntityUtils;
 	using ReferableDto = com.ralderia.codebeamer.persistence.dto.@base.ReferableDto;
 	using ReferenceDto = com.ralderia.codebeamer.persistence.dto.@base.ReferenceDto;
 	using ReferenceHolderDto = com.ralderia.codebeamer.persistence.dto.@base.ReferenceHolderDto;

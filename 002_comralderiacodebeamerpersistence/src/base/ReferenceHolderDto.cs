@@ -3,9 +3,13 @@ namespace com.ralderia.codebeamer.persistence.dto.@base
 
 	/// <summary>
 	/// Identifies points which cam contain an unlimited number of references.
+	/// If getReference returns null, this object is left out of diagram generation.
 	/// </summary>
     public interface ReferenceHolderDto
 	{
+		/// <returns> the reference as described in the jsp diagram.
+		/// if null is returned this reference data is not used in the diagram generation.
+		/// </returns>
 		ReferenceDto getReference();
 	}
 	/// <summary>
