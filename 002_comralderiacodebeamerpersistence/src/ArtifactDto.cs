@@ -285,9 +285,8 @@ namespace com.ralderia.codebeamer.persistence.dto {
         public virtual long Age {
             get {
                 System.DateTime? lastModified = this.LastModifiedAt != null ? this.LastModifiedAt : this.CreatedAt;
-                // Now is shifted by the Unix epoch ticks and scaled to milliseconds, but the
-                // stored time stays in raw ticks, so the result mixes units.
-                return lastModified != null ? (System.DateTime.Now.Ticks - 621355968000000000) / 10000 - ((System.DateTime)lastModified).Ticks : -1;
+                // Milliseconds from the last change until now.
+                return lastModified != null ? (System.DateTime.Now.Ticks - ((System.DateTime)lastModified).Ticks) / 10000 : -1;
             }
         }
 
@@ -342,7 +341,8 @@ namespace com.ralderia.codebeamer.persistence.dto {
 
         public ProjectDto Project {
             get {
-                return project;
+                // What getProject() gives, so subclasses that derive the project agree.
+                return getProject();
             }
             set {
                 this.project = value;
@@ -350,7 +350,7 @@ namespace com.ralderia.codebeamer.persistence.dto {
         }
 
         public virtual ProjectDto getProject() {
-            return Project;
+            return project;
         }
 
         public virtual void setProject(ProjectDto project) {
@@ -399,7 +399,7 @@ namespace com.ralderia.codebeamer.persistence.dto {
         }
 
         public virtual bool isWikiPage() {
-            return this.isA(8) || this.isA(6) || this.isA(7) || this.WikiNotes;
+            return this.isA(8) || this.isA(6) || this.isA(7) || this.isA(11) || this.WikiNotes;
         }
 
         public virtual String getUrlLinkVersioned(String version) {
@@ -412,8 +412,8 @@ namespace com.ralderia.codebeamer.persistence.dto {
 
         public virtual String getInterwikiLinkVersioned(String version) {
             // Every occurrence of the id text in the link gets the version appended, not only the
-            // id itself.
-            return org.apache.commons.lang.StringUtils.replace(this.InterwikiLink, this.getId().ToString(), this.getId() + ReferableDto_Fields.VERSION_DELIMITER + version);
+            // id itself. A null version links to HEAD, the plain link.
+            return version == null ? this.InterwikiLink : org.apache.commons.lang.StringUtils.replace(this.InterwikiLink, this.getId().ToString(), this.getId() + ReferableDto_Fields.VERSION_DELIMITER + version);
         }
 
 
@@ -488,8 +488,7 @@ namespace com.ralderia.codebeamer.persistence.dto {
         * @return -1;0;1
         */
         public static int compareArtifacts(ArtifactDto t1, ArtifactDto t2) {
-            // Null sorts after non-null, which is the reverse of what the doc comment states.
-            return t1 == null ? (t2 == null ? 0 : 1) : (t2 == null ? -1 : t1.CompareTo(t2));
+            return t1 == null ? (t2 == null ? 0 : -1) : (t2 == null ? 1 : t1.CompareTo(t2));
         }
 
         public override int CompareTo(Object obj) {

@@ -130,11 +130,7 @@ namespace com.ralderia.codebeamer.persistence.dto {
             } catch (System.Exception ex) {
                 throw new System.IO.IOException("Could not deserialize" + ex.Message);
             }
-            // After deserialization InputStream holds an empty stream, so the getter returns it
-            // and never falls back to the bytes.
-            MemoryStream output = new MemoryStream();
-            output.Close();
-            this.inputStream = new MemoryStream(output.ToArray());
+            // No stream is kept, so InputStream hands out the restored bytes.
         }
     }
 }

@@ -290,10 +290,10 @@ public class BuildDto : DescribeableDto, ProjectAwareDto, ReferableDto, Indexabl
         }
 
         /// <summary>
-        /// Kept on the base hash so it stays consistent with the inherited Equals rules.
+        /// Hashes by id, consistent with the inherited Equals rules.
         /// </summary>
         public override int GetHashCode(){
-            return base.GetHashCode();
+            return IdentifiableDto.hashCode(this);
         }
 
 }

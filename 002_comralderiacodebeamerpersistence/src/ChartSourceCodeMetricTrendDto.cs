@@ -364,9 +364,8 @@ namespace com.ralderia.codebeamer.persistence.dto {
 			long pmdViolations = PmdNumOfViolations;
 			target.PmdViolations = convertToInteger(pmdViolations);
 
-			// Copy-paste counts are cleared on the target rather than copied; the stored
-			// occurrence count is left out.
-			target.PmdCopyPastes = null;
+			long pmdCopyPastes = CpdCpOccur;
+			target.PmdCopyPastes = convertToInteger(pmdCopyPastes);
 
 			// None of the Diff fields are copied; only the absolute values reach the target.
 			long jdependPackages = JdependNumOfPackages;

@@ -83,10 +83,10 @@ namespace com.ralderia.codebeamer.persistence.dto {
         }
 
         /// <summary>
-        /// Hashing is left to the base class, so it must agree with the id-only equality above.
+        /// Hashes by id, agreeing with the id-only equality above.
         /// </summary>
         public override int GetHashCode() {
-            return base.GetHashCode();
+            return IdentifiableDto.hashCode(this);
         }
     }
 }

@@ -71,8 +71,7 @@ namespace com.ralderia.codebeamer.persistence.dto {
 
         public virtual Boolean Global {
             get {
-                // Checks only EntityId, twice; the type id plays no part.
-                return EntityId == null && EntityId == null;
+                return EntityTypeId == null && EntityId == null;
             }
         }
 

@@ -2,15 +2,23 @@ using System;
 
 namespace com.ralderia.codebeamer.persistence.dto {
     public class FastDateFormat {
+        private readonly String pattern;
+        private readonly TimeZone timeZone;
+
+        private FastDateFormat(String pattern, TimeZone timeZone) {
+            this.pattern = pattern;
+            this.timeZone = timeZone;
+        }
+
         /// <summary>
-        /// The arguments are ignored. getPattern always reports "yyyy-MM-dd".
+        /// Keeps the pattern and the time zone it is given; getPattern reports that pattern.
         /// </summary>
         public static FastDateFormat getInstance(String format, TimeZone ts) {
-            return new FastDateFormat();
+            return new FastDateFormat(format, ts);
         }
 
         public String getPattern() {
-            return "yyyy-MM-dd";
+            return pattern;
         }
     }
 }

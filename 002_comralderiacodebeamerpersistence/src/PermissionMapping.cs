@@ -72,7 +72,8 @@ namespace com.ralderia.codebeamer.persistence.dto {
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			// From the two ids, as Equals compares them.
+			return From.GetHashCode() * 31 + To.GetHashCode();
 		}
 	}
 

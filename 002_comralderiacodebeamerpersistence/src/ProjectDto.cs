@@ -273,7 +273,7 @@ namespace com.ralderia.codebeamer.persistence.dto {
 				this.category = project.getCategory();
 				this.copyright = project.getCopyright();
 				CreatedAt = project.getCreatedAt();
-				CreatedBy = project.getCreatedBy();
+				this.createdBy = project.getCreatedBy();
 				this.createdFromHost = project.getCreatedFromHost();
 				this.defaultMemberRoleId = project.getDefaultMemberRoleId();
 				this.developmentLanguage = project.getDevelopmentLanguage();

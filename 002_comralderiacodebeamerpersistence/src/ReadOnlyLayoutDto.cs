@@ -91,9 +91,10 @@ namespace com.ralderia.codebeamer.persistence.dto
 			return defaultsPerStatusAndField != null ? new System.Collections.Hashtable() : null;
 		}
 
-		public virtual object Clone()
+		public override object Clone()
 		{
-			return null;
+			// A plain, writable layout.
+			return new TrackerLayoutDto(this);
 		}
 	}
 

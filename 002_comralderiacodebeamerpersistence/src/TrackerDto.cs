@@ -468,11 +468,11 @@ namespace com.ralderia.codebeamer.persistence.dto
 			return result;
 		}
 		/// <summary>
-		/// Delegates to the base hash, so the hash stays tied to the identity used by Equals.
+		/// Hashes by id, the identity used by Equals.
 		/// </summary>
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return IdentifiableDto.hashCode(this);
 		}
 	}
 }

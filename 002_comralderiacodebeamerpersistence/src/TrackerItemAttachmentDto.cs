@@ -46,7 +46,7 @@ namespace com.ralderia.codebeamer.persistence.dto {
                 String link = TrackerItem != null ? TrackerItem.UrlLink : null;
 
                 if (link != null) {
-                    link += "&orgDitchnetTabPaneId=task-details-attachments";
+                    link += (link.IndexOf('?') < 0 ? "?" : "&") + "orgDitchnetTabPaneId=task-details-attachments";
                 }
 
                 return link;

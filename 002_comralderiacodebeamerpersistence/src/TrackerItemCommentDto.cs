@@ -31,8 +31,8 @@ namespace com.ralderia.codebeamer.persistence.dto {
                 String link = this.trackerItem == null ? null : this.trackerItem.UrlLink;
 
                 if (link != null) {
-                    // Adds a query parameter, so the item link is taken to already hold a query.
-                    link += "&orgDitchnetTabPaneId=task-details-comments";
+                    // Adds a query parameter, starting the query when the item link holds none.
+                    link += (link.IndexOf('?') < 0 ? "?" : "&") + "orgDitchnetTabPaneId=task-details-comments";
                 }
 
                 return link;

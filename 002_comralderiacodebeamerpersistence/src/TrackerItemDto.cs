@@ -86,6 +86,7 @@ namespace com.ralderia.codebeamer.persistence.dto
         {
             if (item != null)
             {
+                aggregated = item.aggregated;
                 approver = item.Approver;
                 assignedAt = item.AssignedAt;
                 assignedTo = item.AssignedTo;

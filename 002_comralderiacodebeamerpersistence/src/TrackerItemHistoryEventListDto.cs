@@ -27,11 +27,11 @@ namespace com.ralderia.codebeamer.persistence.dto
         }
 
         /// <summary>
-        /// Always returns null, never a copy. Callers of Clone get nothing back.
+        /// A member-wise copy, sharing the event list.
         /// </summary>
         public virtual Object Clone()
         {
-            return null;
+            return MemberwiseClone();
         }
     }
 }

@@ -27,8 +27,7 @@ com.ralderia.codebeamer.persistence.dto
         {
             get
             {
-                // Built on first use; stays null if the field list is null or empty, so indexing
-                // the result then throws.
+                // Built on first use; stays null if the field list is null or empty.
                 if (fldmap == null)
                 {
                     fldmap = buildFieldMap(fields);
@@ -109,8 +108,8 @@ com.ralderia.codebeamer.persistence.dto
                 {
                     id = System.Int32.Parse(id.ToString());
                 }
-                // Throws if the layout has no fields, because MapTable is then null.
-                field = (com.ralderia.codebeamer.persistence.dto.TrackerLayoutLabelDto)MapTable[id];
+                // A layout with no fields has no MapTable and holds no field.
+                field = (MapTable != null) ? (com.ralderia.codebeamer.persistence.dto.TrackerLayoutLabelDto)MapTable[id] : null;
             }
             return field;
         }
@@ -144,7 +143,7 @@ com.ralderia.codebeamer.persistence.dto
             if (fields != null && fields.Count != 0)
                 if (StringUtils.isNotBlank(label))
                     foreach (com.ralderia.codebeamer.persistence.dto.TrackerLayoutLabelDto field in fields)
-                        if (label.ToUpper().Equals(field.getLabel().ToUpper()))
+                        if (field.getLabel() != null && label.ToUpper().Equals(field.getLabel().ToUpper()))
                             return field;
             return null;
         }
@@ -180,7 +179,7 @@ com.ralderia.codebeamer.persistence.dto
         {
             // The status id is used as the lookup key as it stands, so it must match the key type
             // in the map.
-            System.Collections.IDictionary perField = (defaultsPerStatusAndField != null) ? (System.Collections.IDictionary)defaultsPerStatusAndField[statusId] : null;
+            System.Collections.IDictionary perField = (defaultsPerStatusAndField != null && statusId != null) ? (System.Collections.IDictionary)defaultsPerStatusAndField[statusId] : null;
             // A fresh empty table comes back when nothing matches, so callers need no null check,
             // and writes to it are lost.
             return (perField != null) ? perField : new System.Collections.Hashtable();
@@ -238,8 +237,8 @@ com.ralderia.codebeamer.persistence.dto
         /// </since>
         public virtual System.Object Clone()
         {
-            // Returns null, not a copy; use the copy constructor to copy a layout.
-            return null;
+            // A copy through the copy constructor, sharing the field list and defaults.
+            return new TrackerLayoutDto(this);
         }
     }
 }

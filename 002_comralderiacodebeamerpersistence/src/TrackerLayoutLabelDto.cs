@@ -1126,9 +1126,9 @@ namespace com.ralderia.codebeamer.persistence.dto
 							item.setName(value != null ? value.ToString() : null);
 							break;
 						case SUBMITTED_AT_LABEL_ID:
-							// An unboxing cast: a null value or one of another type throws here
-							// and in the other date and hours cases.
-							item.SubmittedAt = (DateTime) value;
+							// Null clears the date here and in the other date cases; a value of
+							// another type throws, as it does in the hours cases.
+							item.SubmittedAt = (DateTime?) value;
 							break;
 						case SUBMITTED_BY_LABEL_ID:
 							item.Submitter = (UserDto) value;
@@ -1137,10 +1137,10 @@ namespace com.ralderia.codebeamer.persistence.dto
 							item.Status = (NamedDto) value;
 							break;
 						case START_DATE_LABEL_ID:
-							item.StartDate = (DateTime) value;
+							item.StartDate = (DateTime?) value;
 							break;
 						case END_DATE_LABEL_ID:
-							item.EndDate = (DateTime) value;
+							item.EndDate = (DateTime?) value;
 							break;
 						case ESTIMATED_H_LABEL_ID:
 							item.EstimatedHours = (double) value;
@@ -1152,7 +1152,7 @@ namespace com.ralderia.codebeamer.persistence.dto
 						case SPENT_ESTIMATED_H_LABEL_ID:
 							break;
 						case ASSIGNED_AT_LABEL_ID:
-							item.AssignedAt = (DateTime) value;
+							item.AssignedAt = (DateTime?) value;
 							break;
 						case ASSIGNED_TO_LABEL_ID:
 							item.AssignedTo = (IList) value;
@@ -1187,7 +1187,7 @@ namespace com.ralderia.codebeamer.persistence.dto
 						case TRACKER_KEY_NAME_LABEL_ID:
 							break;
 						case MODIFIED_AT_LABEL_ID:
-							item.ModifiedAt = (DateTime) value;
+							item.ModifiedAt = (DateTime?) value;
 							break;
 						case MODIFIED_BY_LABEL_ID:
 							item.Modifier = (UserDto) value;

@@ -224,7 +224,7 @@ namespace com.ralderia.codebeamer.persistence.dto
 		{
 			get
 			{
-				return "yyyy-MM-dd";
+				return DateFormat.getPattern();
 			}
 		}
 

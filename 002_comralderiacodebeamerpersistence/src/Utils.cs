@@ -1,12 +1,14 @@
+using System;
 using System.IO;
 
 namespace com.ralderia.codebeamer.persistence.dto
 {
     /// <summary>
-    /// Always returns a FileInfo built from an empty path.
+    /// The root directory of the locally managed repositories, from the SCM_REPOSITORY_DIR
+    /// environment variable; null when it is not set.
     /// </summary>
     public class Utils
     {
-        public static FileInfo getRepositoryDir(){ return new FileInfo(string.Empty); }
+        public static FileInfo getRepositoryDir(){ string dir = Environment.GetEnvironmentVariable("SCM_REPOSITORY_DIR"); return string.IsNullOrEmpty(dir) ? null : new FileInfo(Path.TrimEndingDirectorySeparator(dir)); }
     }
 }

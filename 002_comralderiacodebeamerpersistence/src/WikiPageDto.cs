@@ -144,8 +144,8 @@ using org.apache.commons.lang;
          * @return url link to the specific version or to the HEAD if the supplied version = "HEAD".
          */
         public override string getUrlLinkVersioned(string version){
-            // Any value other than HEAD links to that revision; a null version throws here.
-            if (!version.Equals(ReferableDto_Fields.HEAD_VERSION)){
+            // Any value other than HEAD links to that revision; a null version links to HEAD.
+            if (version != null && !version.Equals(ReferableDto_Fields.HEAD_VERSION)){
                 return "/proj/wiki/displayWikiPageRevision.spr?doc_id=" + getId() + "&revision=" + version;
             } else {
                 return UrlLink;

@@ -155,11 +155,11 @@ namespace com.ralderia.codebeamer.persistence.dto.@base
 		}
 
 		/// <summary>
-		/// Kept consistent with Equals by using the base hash.
+		/// Kept consistent with Equals by hashing the id.
 		/// </summary>
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return IdentifiableDto.hashCode(this);
 		}
 	}
 }

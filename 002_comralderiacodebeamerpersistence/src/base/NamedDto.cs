@@ -36,7 +36,8 @@ namespace com.ralderia.codebeamer.persistence.dto.@base
         public NamedDto(NamedDto baseDto)
             : base(baseDto)
         {
-            Name = (baseDto != null) ? baseDto.getName() : null;
+            // Set directly, so read-only subclasses whose setName throws can be copied.
+            name = (baseDto != null) ? baseDto.getName() : null;
         }
 
         public String Name

@@ -5,8 +5,8 @@ using System.Text.RegularExpressions;
 namespace org.apache.commons.lang {
     public class StringUtils {
         /// <summary>
-        /// Null and empty input come back unchanged in every helper here, including the trim
-        /// helpers.
+        /// Null and empty input come back unchanged in every helper here but the trim helpers:
+        /// trimToNull gives null for blank text, trimToEmpty gives "" for null.
         /// </summary>
         public static string replace(string txt, string oldstr, string newstr) {
             if (!String.IsNullOrEmpty(txt))
@@ -24,11 +24,11 @@ namespace org.apache.commons.lang {
         }
 
         public static bool isNotBlank(string txt) {
-            return !String.IsNullOrEmpty(txt);
+            return !String.IsNullOrWhiteSpace(txt);
         }
 
         public static bool isBlank(string txt) {
-            return String.IsNullOrEmpty(txt);
+            return String.IsNullOrWhiteSpace(txt);
         }
 
         public static string lowerCase(string txt) {
@@ -37,13 +37,10 @@ namespace org.apache.commons.lang {
             return txt;
         }
 
-        /// <summary>
-        /// Empty input stays empty rather than becoming null.
-        /// </summary>
         public static string trimToNull(string txt) {
-            if (!String.IsNullOrEmpty(txt))
+            if (!String.IsNullOrWhiteSpace(txt))
                 return txt.Trim();
-            return txt;
+            return null;
         }
 
         public static string defaultString(string txt, string def) {
@@ -80,7 +77,7 @@ namespace org.apache.commons.lang {
 
         public static string substring(string txt, int start, int len) {
             if (!String.IsNullOrEmpty(txt))
-                return txt.Substring(start, len);
+                return txt.Substring(start, Math.Min(len, txt.Length - start));
             return txt;
         }
 
@@ -112,7 +109,7 @@ namespace org.apache.commons.lang {
         public static string trimToEmpty(string txt) {
             if (!String.IsNullOrEmpty(txt))
                 return txt.Trim();
-            return txt;
+            return "";
         }
 
         /// <summary>
