@@ -43,6 +43,15 @@ namespace Backend.Tests
 		}
 
 		[Fact]
+		public void DatabaseVersionPartsAreTrimmedAndNeverNull()
+		{
+			DatabaseVersionDto version = new DatabaseVersionDto(" 3 ", null);
+			Assert.Equal("3", version.Major);
+			Assert.Equal("", version.Minor);
+			Assert.True(version.Equals(new DatabaseVersionDto("3", "")));
+		}
+
+		[Fact]
 		public void ServerInfoKeepsAndPrintsItsValues()
 		{
 			ServerInfo info = new ServerInfo("5", "2", "2006-02-03", "Linux", null);
