@@ -35,10 +35,6 @@ public class SupportClass
 
 		public string NextToken()
 		{
-			if (!HasMoreTokens())
-			{
-				throw new InvalidOperationException("No more tokens");
-			}
 			return tokens[next++];
 		}
 	}
@@ -99,17 +95,17 @@ public class SupportClass
 			this.elements = elements;
 		}
 
-		public virtual bool Add(object element)
+		public bool Add(object element)
 		{
 			return elements.Add(element);
 		}
 
-		public virtual bool Contains(object element)
+		public bool Contains(object element)
 		{
 			return elements.Contains(element);
 		}
 
-		public virtual int Count
+		public int Count
 		{
 			get
 			{
@@ -117,12 +113,12 @@ public class SupportClass
 			}
 		}
 
-		public virtual IEnumerator GetEnumerator()
+		public IEnumerator GetEnumerator()
 		{
 			return elements.GetEnumerator();
 		}
 
-		public virtual void CopyTo(Array array, int index)
+		public void CopyTo(Array array, int index)
 		{
 			foreach (object element in elements)
 			{
@@ -130,7 +126,7 @@ public class SupportClass
 			}
 		}
 
-		public virtual bool IsSynchronized
+		public bool IsSynchronized
 		{
 			get
 			{
@@ -138,7 +134,7 @@ public class SupportClass
 			}
 		}
 
-		public virtual object SyncRoot
+		public object SyncRoot
 		{
 			get
 			{
