@@ -38,11 +38,12 @@ namespace Backend.Tests
 		[Fact]
 		public void RoundTripGivesBackTheBytesThroughInputStream()
 		{
-			BinaryStreamDto original = new BinaryStreamDto { FileName = "a.bin", Bytes = new byte[] { 4, 5 }, Persistent = true };
+			BinaryStreamDto original = new BinaryStreamDto { Id = 8, FileName = "a.bin", Bytes = new byte[] { 4, 5 }, Persistent = true };
 			SerializationInfo info = new SerializationInfo(typeof(BinaryStreamDto), new FormatterConverter());
 			original.GetObjectData(info, new StreamingContext());
 
 			RestoredStream restored = new RestoredStream(info, new StreamingContext());
+			Assert.Equal(8, restored.getId());
 			Assert.Equal("a.bin", restored.FileName);
 			Assert.Equal(2, restored.Length);
 			Assert.True(restored.Persistent);

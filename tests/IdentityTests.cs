@@ -1,6 +1,8 @@
 using System.Collections;
+using System.Threading.Tasks;
 using com.ralderia.codebeamer.persistence.dto;
 using com.ralderia.codebeamer.persistence.dto.@base;
+using org.apache.commons.lang;
 using Xunit;
 
 namespace Backend.Tests
@@ -29,6 +31,15 @@ namespace Backend.Tests
 			NamedDto named = new NamedDto(1, "x");
 			named.setName("\t ");
 			Assert.Null(named.getName());
+		}
+
+		[Fact]
+		public void CountingMatchesOfAnEmptyTextEndsWithNone()
+		{
+			Task<int> count = Task.Run(() => StringUtils.CountMatches("abc", ""));
+			Assert.True(count.Wait(10000));
+			Assert.Equal(0, count.Result);
+			Assert.Equal(2, StringUtils.CountMatches("aaaa", "aa"));
 		}
 
 		[Fact]

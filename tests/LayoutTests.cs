@@ -178,6 +178,8 @@ namespace Backend.Tests
 			view.Sorting = "prio-D;date-A";
 			Assert.Equal("prio", view.DefaultSort);
 			Assert.Equal("D", view.DefaultOrder);
+			view.Sorting = "prio;date-D;name-A";
+			Assert.Equal("D", view.DefaultOrder);
 
 			TrackerViewDto first = new TrackerViewDto();
 			first.setId(1);

@@ -110,9 +110,10 @@ namespace com.ralderia.codebeamer.persistence.dto {
 
         /// <summary>
         /// The key names must match the deserializing constructor, or the values are lost when
-        /// reading back.
+        /// reading back. The id of the base class is written too.
         /// </summary>
         public virtual void GetObjectData(SerializationInfo out_Renamed, StreamingContext context) {
+            out_Renamed.AddValue("com.ralderia.codebeamer.persistence.dto.base.IdentifiableDtodata1", this.getId(), typeof(int?));
             out_Renamed.AddValue("com.ralderia.codebeamer.persistence.dto.BinaryStreamDtodata1", this.fileName);
             out_Renamed.AddValue("com.ralderia.codebeamer.persistence.dto.BinaryStreamDtodata2", this.length);
             out_Renamed.AddValue("com.ralderia.codebeamer.persistence.dto.BinaryStreamDtodata3", this.persistent);
@@ -121,6 +122,7 @@ namespace com.ralderia.codebeamer.persistence.dto {
         
         protected BinaryStreamDto(SerializationInfo in_Renamed, StreamingContext context) {
             try {
+                this.Id = (int?) in_Renamed.GetValue("com.ralderia.codebeamer.persistence.dto.base.IdentifiableDtodata1", typeof(int?));
                 this.fileName = (String) in_Renamed.GetValue("com.ralderia.codebeamer.persistence.dto.BinaryStreamDtodata1", typeof(String));
                 this.length = (Int64) in_Renamed.GetValue("com.ralderia.codebeamer.persistence.dto.BinaryStreamDtodata2", typeof(Int64));
                 this.persistent = in_Renamed.GetBoolean("com.ralderia.codebeamer.persistence.dto.BinaryStreamDtodata3");

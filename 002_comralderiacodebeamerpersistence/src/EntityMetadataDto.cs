@@ -76,8 +76,8 @@ namespace com.ralderia.codebeamer.persistence.dto {
         }
 
         public override String ToString() {
-            // Throws if no definition is set.
-            return "[" + this.getId() + "] [" + this.EntityTypeId + ":" + this.EntityId + ":" + this.Definition.Key + "]";
+            // With no definition set the key is left empty.
+            return "[" + this.getId() + "] [" + this.EntityTypeId + ":" + this.EntityId + ":" + (this.Definition != null ? this.Definition.Key : null) + "]";
         }
     }
 }

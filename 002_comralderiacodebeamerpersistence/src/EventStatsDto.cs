@@ -64,8 +64,8 @@ namespace com.ralderia.codebeamer.persistence.dto {
         }
 
         public override string ToString() {
-            // A set user with no date throws here; "r" gives the RFC 1123 form.
-            return user == null ? null : user.ToString() + ";" + date.Value.ToString("r");
+            // A set user with no date gives an empty date; "r" gives the RFC 1123 form.
+            return user == null ? null : user.ToString() + ";" + (date != null ? date.Value.ToString("r") : null);
         }
     }
 }

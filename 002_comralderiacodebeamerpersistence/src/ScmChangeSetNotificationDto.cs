@@ -54,9 +54,9 @@ public class ScmChangeSetNotificationDto:IdentifiableDto,ProjectAwareDto,BaseDto
 
     public override string ToString() {
 
-        // Shows the user id when a user is set, otherwise the role id; throws if no project is
-        // set.
-        return "[" + getId() + "] proj:" + this.project.getId() + " " + user + ((user != null) ? (" user:" + user.getId()) :
+        // Shows the user id when a user is set, otherwise the role id; with no project set the
+        // project id is left empty.
+        return "[" + getId() + "] proj:" + (this.project != null ? this.project.getId() : null) + " " + user + ((user != null) ? (" user:" + user.getId()) :
                         (" role:" + roleId));
     }
 }

@@ -190,11 +190,11 @@ namespace com.ralderia.codebeamer.persistence.dto
 				else
 				{
 					string defOrder = "";
-					if (sorting.IndexOf(';') != -1)
+					if (sorting.IndexOf(';', sorting.IndexOf('-')) != -1)
 					{
-						// Takes the text between the first '-' and the first ';'. For
-						// "prio-D;date-A" that is "D". This assumes the ';' comes after the '-'.
-						defOrder = sorting.Substring(sorting.IndexOf('-') + 1, sorting.IndexOf(';') - (sorting.IndexOf('-') + 1));
+						// Takes the text between the first '-' and the first ';' after it. For
+						// "prio-D;date-A" that is "D".
+						defOrder = sorting.Substring(sorting.IndexOf('-') + 1, sorting.IndexOf(';', sorting.IndexOf('-')) - (sorting.IndexOf('-') + 1));
 					}
 					else
 					{

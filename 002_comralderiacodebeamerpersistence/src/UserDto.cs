@@ -474,7 +474,7 @@ namespace com.ralderia.codebeamer.persistence.dto
 
 				// Anything of 5 characters or fewer counts as no location. For example, only zip
 				// "12" gives ",,12," (5 characters), which returns "".
-				return buf.Length <= 5 ? "" :GOOGLE_MAPS_URL + buf.ToString();
+				return buf.Length <= 5 ? "" :GOOGLE_MAPS_URL + Uri.EscapeDataString(buf.ToString());
 			}
 		}
 

@@ -34,8 +34,11 @@ namespace com.ralderia.codebeamer.remoting {
         /// Subclasses do not match their base type's entry.
         /// </summary>
         public static int? objectToGroupType(Type idto) {
-            if (Object.Equals(groupTypeToClass, null))
-                Init();
+            // One thread at a time builds the table, so none reads it half filled.
+            lock (typeof(GroupTypeClassUtils)) {
+                if (Object.Equals(groupTypeToClass, null))
+                    Init();
+            }
 
             int? retval;
             if (groupTypeToClass.ContainsKey(idto))

@@ -113,10 +113,10 @@ namespace org.apache.commons.lang {
         }
 
         /// <summary>
-        /// Matches do not overlap: counting "aa" in "aaaa" gives 2.
+        /// Matches do not overlap: counting "aa" in "aaaa" gives 2. An empty sub matches nothing.
         /// </summary>
         public static int CountMatches(String txt, String sub) {
-            if (String.IsNullOrEmpty(txt)) {
+            if (String.IsNullOrEmpty(txt) || String.IsNullOrEmpty(sub)) {
                 return 0;
             }
             int count = 0;
