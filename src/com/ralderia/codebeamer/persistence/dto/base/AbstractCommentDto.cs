@@ -11,12 +11,6 @@ namespace com.ralderia.codebeamer.persistence.dto.@base
 	[Serializable]
 	public abstract class AbstractCommentDto : DescribeableDto, IndexableDto
 	{
-		/// <summary>
-		/// Id passed to the base by the full constructor: int.MinValue, the same for every new
-		/// comment built that way.
-		/// </summary>
-		private static Nullable<int> tempAux = -2147483648;
-
 		private Nullable<DateTime> submittedAt;
 		private UserDto submitter;
 		private bool indexed;
@@ -60,7 +54,7 @@ namespace com.ralderia.codebeamer.persistence.dto.@base
 		/// <param name="name"> entity name </param>
 		/// <param name="description"> entity description </param>
 		/// <param name="format"> entity description markup </param>
-		public AbstractCommentDto(Nullable<DateTime> submittedAt, UserDto submitter, string name, string description, string format) : base(tempAux, name, description, format)
+		public AbstractCommentDto(Nullable<DateTime> submittedAt, UserDto submitter, string name, string description, string format) : base(int.MinValue, name, description, format)
 		{
 			this.submittedAt = submittedAt;
 			this.submitter = submitter;
@@ -107,13 +101,11 @@ namespace com.ralderia.codebeamer.persistence.dto.@base
 			}
 			else if (obj is AbstractCommentDto)
 			{
-				AbstractCommentDto ocomment = (AbstractCommentDto) obj;
-				Nullable<DateTime> odate = ocomment.SubmittedAt;
-				Nullable<DateTime> odate2 = SubmittedAt;
-				result = compareDates(odate, odate2);
+				AbstractCommentDto other = (AbstractCommentDto) obj;
+				result = compareDates(other.SubmittedAt, SubmittedAt);
 				if (result == 0)
 				{
-					result = compareInteger(ocomment.getId(), getId());
+					result = compareInteger(other.getId(), getId());
 				}
 			}
 			else if (obj is ReferableDto)

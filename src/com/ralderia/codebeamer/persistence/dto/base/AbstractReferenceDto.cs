@@ -264,7 +264,7 @@ namespace com.ralderia.codebeamer.persistence.dto.@base
 			return retValue.ToString();
 		}
 
-        public class AnonymousClassReferenceAccessor : ReferenceAccessor
+        public class FromReferenceAccessor : ReferenceAccessor
         {
             public virtual ReferenceDto getReference(object holder)
             {
@@ -272,7 +272,7 @@ namespace com.ralderia.codebeamer.persistence.dto.@base
             }
         }
 
-        public class AnonymousClassReferenceAccessor1 : ReferenceAccessor
+        public class ToReferenceAccessor : ReferenceAccessor
         {
             public virtual ReferenceDto getReference(object holder)
             {
@@ -281,8 +281,8 @@ namespace com.ralderia.codebeamer.persistence.dto.@base
         }
         static AbstractReferenceDto()
 		{
-			FromReferences = new AnonymousClassReferenceAccessor();
-			ToReferences = new AnonymousClassReferenceAccessor1();
+			FromReferences = new FromReferenceAccessor();
+			ToReferences = new ToReferenceAccessor();
 		}
 	}
 }

@@ -41,12 +41,12 @@ namespace com.ralderia.codebeamer.persistence.dto.@base
 		{
 			get
 			{
-				return this.value_Renamed;
+				return this.value;
 			}
 			
 			set
 			{
-				this.value_Renamed = value;
+				this.value = value;
 			}
 			
 		}
@@ -57,7 +57,7 @@ namespace com.ralderia.codebeamer.persistence.dto.@base
 			{
 				// Yields null for any non-string value, so a numeric field reads as null here
 				// rather than as its text.
-				return (this.value_Renamed is System.String)?(System.String) this.value_Renamed:null;
+				return (this.value is System.String)?(System.String) this.value:null;
 			}
 			
 			set
@@ -74,7 +74,7 @@ namespace com.ralderia.codebeamer.persistence.dto.@base
 		{
 			get
 			{
-                return (this.value_Renamed is int?) ? (int?)this.value_Renamed : null;
+                return (this.value is int?) ? (int?)this.value : null;
 			}
 			
 			set
@@ -92,7 +92,7 @@ namespace com.ralderia.codebeamer.persistence.dto.@base
 			{
                 // Any non-boolean value, including null, reads as false, never null, so a missing
                 // flag cannot be told from false.
-                return (this.value_Renamed is bool?) ? (bool?)(this.value_Renamed) : false;
+                return (this.value is bool?) ? (bool?)(this.value) : false;
 			}
 			
 			set
@@ -118,8 +118,7 @@ namespace com.ralderia.codebeamer.persistence.dto.@base
 				// shared, not cloned.
 				if (value != null)
 				{
-                    int? id = value.getId();
-					setId(id);
+					setId(value.getId());
 					FieldId = value.FieldId;
 					Value = value.Value;
 					TypeId = value.TypeId;
@@ -156,7 +155,7 @@ namespace com.ralderia.codebeamer.persistence.dto.@base
 		{
 			this.fieldId = fieldId;
 			this.typeId = typeId;
-			this.value_Renamed = value;
+			this.value = value;
 		}
 		
 		/// <summary> Basic constructor.
@@ -172,12 +171,12 @@ namespace com.ralderia.codebeamer.persistence.dto.@base
 		/// </param>
 		/// <since> 3.0.0
 		/// </since>
-		public IdentifiableFieldValueDto(IdentifiableDto object_Renamed, int? fieldId, IComparable value, int? typeId)
-			: base(object_Renamed)
+		public IdentifiableFieldValueDto(IdentifiableDto @object, int? fieldId, IComparable value, int? typeId)
+			: base(@object)
 		{
 			this.fieldId = fieldId;
 			this.typeId = typeId;
-			this.value_Renamed = value;
+			this.value = value;
 		}
 		
 		/// <summary> Copy constructor.
@@ -222,7 +221,7 @@ namespace com.ralderia.codebeamer.persistence.dto.@base
 		public  override int GetHashCode()
 		{
             // XOR of the base hash with field id, type id and value hashes; a null part adds 0.
-            return base.GetHashCode() ^ (fieldId.HasValue ? (int)fieldId.GetHashCode() : 0) ^ (typeId.HasValue ? (int)typeId.GetHashCode() : 0) ^ (value_Renamed != null?value_Renamed.GetHashCode():0);
+            return base.GetHashCode() ^ (fieldId.HasValue ? fieldId.GetHashCode() : 0) ^ (typeId.HasValue ? typeId.GetHashCode() : 0) ^ (value != null?value.GetHashCode():0);
 		}
 		
 		/// <summary> Return string based representation.
@@ -263,13 +262,9 @@ namespace com.ralderia.codebeamer.persistence.dto.@base
 				// value.
 				if ((result = base.CompareTo(other)) == 0)
 				{
-                    int? thisFieldId = this.FieldId;
-                    int? otherFieldId = other.FieldId;
-                    if ((result = compareInteger(thisFieldId, otherFieldId)) == 0)
+                    if ((result = compareInteger(FieldId, other.FieldId)) == 0)
 					{
-                        int? thisTypeId = this.TypeId;
-                        int? otherTypeId = other.TypeId;
-                        if ((result = compareInteger(thisTypeId, otherTypeId)) == 0)
+                        if ((result = compareInteger(TypeId, other.TypeId)) == 0)
 						{
 							result = compareValue(Value, other.Value);
 						}
@@ -308,6 +303,6 @@ namespace com.ralderia.codebeamer.persistence.dto.@base
         private int? typeId;
 
 		/// <summary>The value. </summary>
-        private System.IComparable value_Renamed;
+        private System.IComparable value;
     }
 }

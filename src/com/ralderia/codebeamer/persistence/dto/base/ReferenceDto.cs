@@ -24,8 +24,7 @@ namespace com.ralderia.codebeamer.persistence.dto.@base
                     IdentifiableDto identifiable = (IdentifiableDto)value;
                     dto = value;
                     typeId = GroupTypeClassUtils.objectToGroupType(value.GetType()); 
-                    int? id = (int?)identifiable.getId();
-                    setId(id);
+                    setId(identifiable.getId());
                 } else {
                     dto = null;
                     typeId = null;
@@ -80,8 +79,7 @@ namespace com.ralderia.codebeamer.persistence.dto.@base
                 compareResult = 0;
             } else if (obj is ReferenceDto) {
                 ReferenceDto reference = (ReferenceDto)obj;
-                int? otherType = reference.TypeId;
-                if ((compareResult = compareInteger(typeId, otherType)) == 0) {
+                if ((compareResult = compareInteger(typeId, reference.TypeId)) == 0) {
                     compareResult = base.CompareTo(reference);
                 }
             }
@@ -98,8 +96,7 @@ namespace com.ralderia.codebeamer.persistence.dto.@base
                 return true;
             } else if (obj is ReferenceDto) {
                 ReferenceDto reference = (ReferenceDto)obj;
-                int? otherType = reference.TypeId;
-                return compareInteger(typeId, otherType) == 0 &&
+                return compareInteger(typeId, reference.TypeId) == 0 &&
                        base.Equals(reference);
             } else {
                 return false;

@@ -20,11 +20,11 @@ namespace com.ralderia.codebeamer.persistence.dto.@base
 		public readonly static ReferenceAccessor Accessor;
 		static ReferenceHolderDto_Fields()
 		{
-			Accessor = new AnonymousClassReferenceAccessor();
+			Accessor = new ReferenceHolderAccessor();
 		}
 	}
 
-    public class AnonymousClassReferenceAccessor : ReferenceAccessor
+    public class ReferenceHolderAccessor : ReferenceAccessor
     {
         public virtual ReferenceDto getReference(object holder)
         {
