@@ -136,16 +136,14 @@ namespace com.ralderia.codebeamer.persistence.dto
 			}
 			else if (obj is ArtifactCommentDto)
 			{
-				ArtifactCommentDto ocomment = (ArtifactCommentDto) obj;
-				result = ArtifactDto.compareArtifacts(Artifact, ocomment.Artifact);
+				ArtifactCommentDto other = (ArtifactCommentDto) obj;
+				result = ArtifactDto.compareArtifacts(Artifact, other.Artifact);
 				if (result == 0)
 				{
-					Nullable<DateTime> odate = ocomment.SubmittedAt;
-					Nullable<DateTime> odate2 = SubmittedAt;
-					result = compareDates(odate, odate2);
+					result = compareDates(other.SubmittedAt, SubmittedAt);
 					if (result == 0)
 					{
-						result = compareInteger(ocomment.getId(), getId());
+						result = compareInteger(other.getId(), getId());
 					}
 				}
 			}

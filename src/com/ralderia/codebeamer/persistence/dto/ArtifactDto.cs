@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using com.ralderia.codebeamer.persistence.dto.@base;
+using com.ralderia.codebeamer.remoting;
 using com.ralderia.codebeamer.servlet.docs;
 using org.apache.commons.lang;
 using org.apache.commons.lang.builder;
@@ -225,12 +226,12 @@ namespace com.ralderia.codebeamer.persistence.dto {
             get {
                 // A null type id maps to -1 and so counts as no file.
                 switch (this.typeId ?? -1) {
-                    case 1:
-                    case 5:
-                    case 6:
-                    case 7:
-                    case 8:
-                    case 11:
+                    case ArtifactType.FILE:
+                    case ArtifactType.REPORT:
+                    case ArtifactType.PROJECT_WIKIPAGE:
+                    case ArtifactType.PROJECT_NAVIGATIONBAR_WIKIPAGE:
+                    case ArtifactType.USER_WIKIPAGE:
+                    case ArtifactType.TRACKER_WIKIPAGE:
                         return true;
                     default:
                         return false;
@@ -240,20 +241,20 @@ namespace com.ralderia.codebeamer.persistence.dto {
 
         public virtual Boolean Directory {
             get {
-                return this.isA(2);
+                return this.isA(ArtifactType.DIR);
             }
         }
 
         public virtual Boolean WikiNotes {
             get {
                 // Type 1 with a name ending in ".wki", ignoring case.
-                return isA(1) && org.apache.commons.lang.StringUtils.isNotBlank(this.getName()) && this.getName().ToLower().EndsWith(".wki");
+                return isA(ArtifactType.FILE) && org.apache.commons.lang.StringUtils.isNotBlank(this.getName()) && this.getName().ToLower().EndsWith(".wki");
             }
         }
 
         public virtual Boolean ApprovalSupported {
             get {
-                return isA(1);
+                return isA(ArtifactType.FILE);
             }
         }
 
@@ -286,7 +287,7 @@ namespace com.ralderia.codebeamer.persistence.dto {
             get {
                 System.DateTime? lastModified = this.LastModifiedAt != null ? this.LastModifiedAt : this.CreatedAt;
                 // Milliseconds from the last change until now.
-                return lastModified != null ? (System.DateTime.Now.Ticks - ((System.DateTime)lastModified).Ticks) / 10000 : -1;
+                return lastModified != null ? (System.DateTime.Now.Ticks - ((System.DateTime)lastModified).Ticks) / TimeSpan.TicksPerMillisecond : -1;
             }
         }
 
@@ -295,9 +296,9 @@ namespace com.ralderia.codebeamer.persistence.dto {
                 // Type 5 opens the report runner and type 2 the folder view; anything else opens
                 // the wiki or details page.
                 switch (this.typeId ?? -1) {
-                    case 5:
+                    case ArtifactType.REPORT:
                         return "/proj/report/execute.do?doc_id=" + this.getId();
-                    case 2:
+                    case ArtifactType.DIR:
                         return "/proj/doc.do?doc_id=" + this.getId();
                     default:
                         return (this.WikiNotes ? "/proj/doc/displayWikiDocument.do" : "/proj/doc/details.do") + "?doc_id=" + this.getId();
@@ -309,10 +310,10 @@ namespace com.ralderia.codebeamer.persistence.dto {
             get {
                 String type = null;
                 switch (this.typeId ?? -1) {
-                    case 2:
+                    case ArtifactType.DIR:
                         type = INTERWIKI_LINK_TYPE_DIR;
                         break;
-                    case 5:
+                    case ArtifactType.REPORT:
                         type = INTERWIKI_LINK_TYPE_REPORT;
                         break;
                     default:
@@ -328,9 +329,9 @@ namespace com.ralderia.codebeamer.persistence.dto {
         public virtual String IconUrl {
             get {
                 switch (this.typeId ?? -1) {
-                    case 2:
+                    case ArtifactType.DIR:
                         return "/images/entity/directory.gif";
-                    case 5:
+                    case ArtifactType.REPORT:
                         return "/images/entity/report.gif";
                     default:
                         return this.WikiNotes ? "/images/entity/wikinote.gif" : "/images/entity/document.gif";
@@ -399,15 +400,11 @@ namespace com.ralderia.codebeamer.persistence.dto {
         }
 
         public virtual bool isWikiPage() {
-            return this.isA(8) || this.isA(6) || this.isA(7) || this.isA(11) || this.WikiNotes;
+            return this.isA(ArtifactType.USER_WIKIPAGE) || this.isA(ArtifactType.PROJECT_WIKIPAGE) || this.isA(ArtifactType.PROJECT_NAVIGATIONBAR_WIKIPAGE) || this.isA(ArtifactType.TRACKER_WIKIPAGE) || this.WikiNotes;
         }
 
         public virtual String getUrlLinkVersioned(String version) {
-            switch (this.typeId ?? -1) {
-                default: {
-                        return this.UrlLink;
-                    }
-            }
+            return this.UrlLink;
         }
 
         public virtual String getInterwikiLinkVersioned(String version) {
@@ -503,10 +500,7 @@ namespace com.ralderia.codebeamer.persistence.dto {
                 // ignoring case.
                 if ((i = NamedDto.compareNames(this.getProject(), dto.getProject())) == 0) {
                     if ((i = compareScope(this.ScopeName, dto.ScopeName)) == 0) {
-                        int? thisType = this.TypeId;
-                        int? thatType = dto.TypeId;
-
-                        if ((i = compareType(thisType, thatType)) == 0) {
+                        if ((i = compareType(this.TypeId, dto.TypeId)) == 0) {
                             i = NamedDto.compareStringIgnoreCase(this.getName(), dto.getName());
                         }
                     }
@@ -536,7 +530,7 @@ namespace com.ralderia.codebeamer.persistence.dto {
             return s1 != null ? (s2 != null ? string.Compare(s1, s2, true) : 1) : (s2 != null ? -1 : 0);
         }
 
-        private static readonly int? DIR_TYPE = Integer.valueOf(2);
+        private static readonly int? DIR_TYPE = Integer.valueOf(ArtifactType.DIR);
 
         private static readonly int? COMP_DIR = Integer.valueOf(0);
 
@@ -551,9 +545,7 @@ namespace com.ralderia.codebeamer.persistence.dto {
          * @return -1;0;1
          */
         public static int compareType(int? t1, int? t2) {
-            int? c1 = getCompareType(t1);
-            int? c2 = getCompareType(t2);
-            return IdentifiableDto.compareInteger(c1, c2);
+            return IdentifiableDto.compareInteger(getCompareType(t1), getCompareType(t2));
         }
 
         /**

@@ -112,23 +112,23 @@ namespace com.ralderia.codebeamer.persistence.dto {
         /// The key names must match the deserializing constructor, or the values are lost when
         /// reading back. The id of the base class is written too.
         /// </summary>
-        public virtual void GetObjectData(SerializationInfo out_Renamed, StreamingContext context) {
-            out_Renamed.AddValue("com.ralderia.codebeamer.persistence.dto.base.IdentifiableDtodata1", this.getId(), typeof(int?));
-            out_Renamed.AddValue("com.ralderia.codebeamer.persistence.dto.BinaryStreamDtodata1", this.fileName);
-            out_Renamed.AddValue("com.ralderia.codebeamer.persistence.dto.BinaryStreamDtodata2", this.length);
-            out_Renamed.AddValue("com.ralderia.codebeamer.persistence.dto.BinaryStreamDtodata3", this.persistent);
-            out_Renamed.AddValue("com.ralderia.codebeamer.persistence.dto.BinaryStreamDtodata4", this.data);
+        public virtual void GetObjectData(SerializationInfo info, StreamingContext context) {
+            info.AddValue("com.ralderia.codebeamer.persistence.dto.base.IdentifiableDtodata1", this.getId(), typeof(int?));
+            info.AddValue("com.ralderia.codebeamer.persistence.dto.BinaryStreamDtodata1", this.fileName);
+            info.AddValue("com.ralderia.codebeamer.persistence.dto.BinaryStreamDtodata2", this.length);
+            info.AddValue("com.ralderia.codebeamer.persistence.dto.BinaryStreamDtodata3", this.persistent);
+            info.AddValue("com.ralderia.codebeamer.persistence.dto.BinaryStreamDtodata4", this.data);
         }
         
-        protected BinaryStreamDto(SerializationInfo in_Renamed, StreamingContext context) {
+        protected BinaryStreamDto(SerializationInfo info, StreamingContext context) {
             try {
-                this.Id = (int?) in_Renamed.GetValue("com.ralderia.codebeamer.persistence.dto.base.IdentifiableDtodata1", typeof(int?));
-                this.fileName = (String) in_Renamed.GetValue("com.ralderia.codebeamer.persistence.dto.BinaryStreamDtodata1", typeof(String));
-                this.length = (Int64) in_Renamed.GetValue("com.ralderia.codebeamer.persistence.dto.BinaryStreamDtodata2", typeof(Int64));
-                this.persistent = in_Renamed.GetBoolean("com.ralderia.codebeamer.persistence.dto.BinaryStreamDtodata3");
+                this.Id = (int?) info.GetValue("com.ralderia.codebeamer.persistence.dto.base.IdentifiableDtodata1", typeof(int?));
+                this.fileName = (String) info.GetValue("com.ralderia.codebeamer.persistence.dto.BinaryStreamDtodata1", typeof(String));
+                this.length = (Int64) info.GetValue("com.ralderia.codebeamer.persistence.dto.BinaryStreamDtodata2", typeof(Int64));
+                this.persistent = info.GetBoolean("com.ralderia.codebeamer.persistence.dto.BinaryStreamDtodata3");
                 // Failures on any key are rewrapped as an IOException that carries the original
                 // message.
-                this.data = (byte[]) in_Renamed.GetValue("com.ralderia.codebeamer.persistence.dto.BinaryStreamDtodata4", typeof(sbyte[]));
+                this.data = (byte[]) info.GetValue("com.ralderia.codebeamer.persistence.dto.BinaryStreamDtodata4", typeof(sbyte[]));
             } catch (System.Exception ex) {
                 throw new System.IO.IOException("Could not deserialize" + ex.Message);
             }

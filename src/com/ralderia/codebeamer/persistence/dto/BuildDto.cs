@@ -203,7 +203,7 @@ public class BuildDto : DescribeableDto, ProjectAwareDto, ReferableDto, Indexabl
         /// </summary>
         public virtual bool PostCommit {
             get {
-                return true.Equals(this.status) && true.Equals(this.buildAfterCommit) &&
+                return this.status && this.buildAfterCommit &&
                     this.delayAfterCommit != null &&
                     this.delayAfterCommit > 0;
             }

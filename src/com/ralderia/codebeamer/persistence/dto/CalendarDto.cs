@@ -1,4 +1,5 @@
 using System;
+using com.ralderia.codebeamer.remoting;
 
 namespace com.ralderia.codebeamer.persistence.dto {
     /// <summary>
@@ -6,7 +7,7 @@ namespace com.ralderia.codebeamer.persistence.dto {
     /// </summary>
     [Serializable]
     public class CalendarDto : ArtifactDto {
-        public static readonly int TYPE = 9;
+        public static readonly int TYPE = ArtifactType.WORK_CALENDAR;
 
         public CalendarDto() {
             TypeId = Integer.valueOf(TYPE);

@@ -345,43 +345,31 @@ namespace com.ralderia.codebeamer.persistence.dto {
 
 			// Each long count is narrowed to int by a plain cast, so a value beyond the int range
 			// wraps around instead of failing.
-			long simianFiles = SimianNumOfFiles;
-			target.SimianFiles = convertToInteger(simianFiles);
+			target.SimianFiles = convertToInteger(SimianNumOfFiles);
 
 			// Each double ratio is narrowed to float, which can lose precision.
-			double simianFileDuplicationsRatio = SimianFileDupRatio;
-			target.SimianFileDuplicationsRatio = convertToFloat(simianFileDuplicationsRatio);
+			target.SimianFileDuplicationsRatio = convertToFloat(SimianFileDupRatio);
 
-			long simianDuplicatedLines = SimianNumOfDupLines;
-			target.SimianDuplicatedLines = convertToInteger(simianDuplicatedLines);
+			target.SimianDuplicatedLines = convertToInteger(SimianNumOfDupLines);
 
-			long pmdFiles = PmdNumOfFiles;
-			target.PmdFiles = convertToInteger(pmdFiles);
+			target.PmdFiles = convertToInteger(PmdNumOfFiles);
 
-			double pmdFileViolationRatio = PmdFileVioRatio;
-			target.PmdFileViolationRatio = convertToFloat(pmdFileViolationRatio);
+			target.PmdFileViolationRatio = convertToFloat(PmdFileVioRatio);
 
-			long pmdViolations = PmdNumOfViolations;
-			target.PmdViolations = convertToInteger(pmdViolations);
+			target.PmdViolations = convertToInteger(PmdNumOfViolations);
 
-			long pmdCopyPastes = CpdCpOccur;
-			target.PmdCopyPastes = convertToInteger(pmdCopyPastes);
+			target.PmdCopyPastes = convertToInteger(CpdCpOccur);
 
 			// None of the Diff fields are copied; only the absolute values reach the target.
-			long jdependPackages = JdependNumOfPackages;
-			target.JdependPackages = convertToInteger(jdependPackages);
+			target.JdependPackages = convertToInteger(JdependNumOfPackages);
 
-			double jdependInstabilityRatio = JdependInstabilityRatio;
-			target.JdependInstabilityRatio = convertToFloat(jdependInstabilityRatio);
+			target.JdependInstabilityRatio = convertToFloat(JdependInstabilityRatio);
 
-			double jdependPackClassratio = JdependPackClassRatio;
-			target.JdependPackClassratio = convertToFloat(jdependPackClassratio);
+			target.JdependPackClassratio = convertToFloat(JdependPackClassRatio);
 
-			long checkstyleErrors = CheckstyleNumOfErrors;
-			target.CheckstyleErrors = convertToInteger(checkstyleErrors);
+			target.CheckstyleErrors = convertToInteger(CheckstyleNumOfErrors);
 
-			double checkstyleFileErrorRatio = CheckstyleFileErrorRatio;
-			target.CheckstyleFileErrorRatio = convertToFloat(checkstyleFileErrorRatio);
+			target.CheckstyleFileErrorRatio = convertToFloat(CheckstyleFileErrorRatio);
 
 			return target;
 		}
