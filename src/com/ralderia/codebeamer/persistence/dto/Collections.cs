@@ -9,6 +9,6 @@ namespace com.ralderia.codebeamer.persistence.dto
     public class Collections
     {
         public static IDictionary emptyMap() { return new System.Collections.Specialized.ListDictionary(); }
-        public static IDictionary unmodifiableMap(IDictionary fldmap) { return fldmap; }
+        public static IDictionary unmodifiableMap(IDictionary map) { return map; }
     }
 }

@@ -13,8 +13,8 @@ namespace com.ralderia.codebeamer.persistence.dto {
         /// <summary>
         /// Keeps the pattern and the time zone it is given; getPattern reports that pattern.
         /// </summary>
-        public static FastDateFormat getInstance(String format, TimeZone ts) {
-            return new FastDateFormat(format, ts);
+        public static FastDateFormat getInstance(String format, TimeZone timeZone) {
+            return new FastDateFormat(format, timeZone);
         }
 
         public String getPattern() {

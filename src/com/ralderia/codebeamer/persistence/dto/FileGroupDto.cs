@@ -11,23 +11,23 @@ namespace com.ralderia.codebeamer.persistence.dto
 	[System.Serializable]
 	public class FileGroupDto:BaseDto
 	{
-		public FileGroupDto(System.String ty, System.String de, System.String ext, System.String prg):this(ty, de, ext, prg, null)
+		public FileGroupDto(System.String type, System.String description, System.String extensions, System.String program):this(type, description, extensions, program, null)
 		{
 		}
 		
-		public FileGroupDto(System.String ty, System.String de, System.String ext, System.String prg, System.String swi)
+		public FileGroupDto(System.String type, System.String description, System.String extensions, System.String program, System.String switches)
 		{
 			// Type and extensions are stored lower-cased so later comparisons do not depend on
 			// case.
-			this.type = StringUtils.lowerCase(ty);
-			this.desc = de;
-			this.extensions = StringUtils.lowerCase(ext);
-			this.program = prg;
+			this.type = StringUtils.lowerCase(type);
+			this.desc = description;
+			this.extensions = StringUtils.lowerCase(extensions);
+			this.program = program;
 			// With null switches the list stays empty. Otherwise each token is trimmed before it
 			// is added, so the list keeps the order of the input string.
-			if (swi != null)
+			if (switches != null)
 			{
-				SupportClass.Tokenizer t = new SupportClass.Tokenizer(swi);
+				SupportClass.Tokenizer t = new SupportClass.Tokenizer(switches);
 				while (t.HasMoreTokens())
 				{
 					this.switches.Add(t.NextToken().Trim());

@@ -282,8 +282,7 @@ namespace com.ralderia.codebeamer.persistence.dto
 		public override int GetHashCode()
 		{
 			// Uses the id with a fixed seed of 45, so forums with equal ids hash the same.
-			int result = new HashCodeBuilder(13, 97).appendSuper(45).append(getId()).toHashCode();
-			return result;
+			return new HashCodeBuilder(13, 97).appendSuper(45).append(getId()).toHashCode();
 		}
 
 		/// <summary>

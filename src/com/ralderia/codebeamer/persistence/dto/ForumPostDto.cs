@@ -214,10 +214,7 @@ namespace com.ralderia.codebeamer.persistence.dto {
                 // The post ids are compared only when both posts sort equal by forum.
                 if ((result = ForumDto.compareForums(Forum, p.Forum)) == 0) {
                     // compare by post ID
-                    int? id1 = this.getId();
-                    int? id2 = p.getId();
-
-                    result = compareInteger(id1, id2);
+                    result = compareInteger(this.getId(), p.getId());
                 }
             } else if (obj is @base.ReferableDto) {
                 // sorting forum-posts as if they were issues

@@ -169,11 +169,7 @@ namespace com.ralderia.codebeamer.persistence.dto
 				}
 				else
 				{
-					System.Object[] c;
-					System.String g;
-					c = new System.Object[]{Latitude, Longitude};
-					g = googleMapsUrl;
-					return System.String.Format(g, c);
+					return System.String.Format(googleMapsUrl, Latitude, Longitude);
 				}
 			}
 			

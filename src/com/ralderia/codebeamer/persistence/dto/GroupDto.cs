@@ -21,11 +21,6 @@ namespace com.ralderia.codebeamer.persistence.dto
 		public static readonly int? UNSET_ID = -1;
 
 		/// <summary>
-		/// Used as the parent id by the four-id constructor, so groups built that way get
-		/// int.MinValue as parent rather than null.
-		/// </summary>
-		private static int? tempAux = int.MinValue;
-		/// <summary>
 		/// Built with group id 1, type id 1 and object id UNSET_ID. The two null arguments are
 		/// passed as projectId and parentId.
 		/// </summary>
@@ -60,7 +55,7 @@ namespace com.ralderia.codebeamer.persistence.dto
 		/// <summary>
 		/// Passes null for both projectId and parentId.
 		/// </summary>
-		public GroupDto(int groupId, int typeId, int objectId) : this(Convert.ToInt32(groupId), typeId, Convert.ToInt32(objectId), null, null)
+		public GroupDto(int groupId, int typeId, int objectId) : this(groupId, typeId, objectId, null, null)
 		{
 		}
 
@@ -68,7 +63,10 @@ namespace com.ralderia.codebeamer.persistence.dto
 		{
 		}
 
-		public GroupDto(int? groupId, int? typeId, int? objectId, int? projectId) : this(groupId, typeId, objectId, projectId, tempAux)
+		/// <summary>
+		/// Groups built this way get int.MinValue as parent rather than null.
+		/// </summary>
+		public GroupDto(int? groupId, int? typeId, int? objectId, int? projectId) : this(groupId, typeId, objectId, projectId, int.MinValue)
 		{
 		}
 
