@@ -3,8 +3,6 @@ using com.ralderia.codebeamer.persistence.dto;
 namespace com.ralderia.codebeamer.remoting
 {
 
-	using TrackerItemCommentDto = TrackerItemCommentDto;
-
 	/// <summary>
 	/// Numeric codes for the kinds of objects that preferences apply to. Values are matched by
 	/// number and are not declared in numeric order.

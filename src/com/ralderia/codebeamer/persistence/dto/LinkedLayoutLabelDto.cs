@@ -79,8 +79,7 @@ namespace com.ralderia.codebeamer.persistence.dto
 		/// </summary>
 		public override bool getListable()
 		{
-			bool val = base.getListable();
-			return val;
+			return base.getListable();
 		}
 
 		/// <summary>
@@ -164,8 +163,7 @@ namespace com.ralderia.codebeamer.persistence.dto
 
 		public override bool getMultipleSelection()
 		{
-			bool val = base.getMultipleSelection();
-			return val;
+			return base.getMultipleSelection();
 		}
 
 		public override ValueType getSelectionSize()
@@ -210,8 +208,7 @@ namespace com.ralderia.codebeamer.persistence.dto
 
 		public override bool getBreakRow()
 		{
-			bool val = base.getBreakRow();
-			return val;
+			return base.getBreakRow();
 		}
 
 		public override int? getValueType()
@@ -277,8 +274,7 @@ namespace com.ralderia.codebeamer.persistence.dto
 
 		public override bool getRequired()
 		{
-			bool val = base.getRequired();
-			return val;
+			return base.getRequired();
 		}
 
 		public override int? getStatusId()
@@ -303,14 +299,12 @@ namespace com.ralderia.codebeamer.persistence.dto
 
 		public override bool getVisible()
 		{
-			bool val = base.getVisible();
-			return val;
+			return base.getVisible();
 		}
 
 		public override bool getEditable()
 		{
-			bool val = base.getEditable();
-			return val;
+			return base.getEditable();
 		}
 	}
 }

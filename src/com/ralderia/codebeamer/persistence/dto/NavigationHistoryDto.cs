@@ -1,5 +1,6 @@
 namespace com.ralderia.codebeamer.persistence.dto {
 	using System;
+	using com.ralderia.codebeamer.remoting;
 	using ReferenceDto = com.ralderia.codebeamer.persistence.dto.@base.ReferenceDto;
 	using EqualsBuilder = org.apache.commons.lang.builder.EqualsBuilder;
 	using HashCodeBuilder = org.apache.commons.lang.builder.HashCodeBuilder;
@@ -26,7 +27,7 @@ namespace com.ralderia.codebeamer.persistence.dto {
 		/// Read-only list of the entity types treated as requirement-like artifacts when the
 		/// reference type is derived.
 		/// </summary>
-		public static readonly System.Collections.IList ARTIFACTS = System.Collections.ArrayList.ReadOnly(new System.Collections.ArrayList(new System.Collections.ArrayList(new int?[]{Convert.ToInt32(TrackerTypeDto.REQUIREMENTS), Convert.ToInt32(REPORT), Convert.ToInt32(WIKIPAGE)})));
+		public static readonly System.Collections.IList ARTIFACTS = System.Collections.ArrayList.ReadOnly(new System.Collections.ArrayList(new int?[]{TrackerTypeDto.REQUIREMENTS, REPORT, WIKIPAGE}));
 
 		private System.Nullable<int> entityTypeId;
 		private UserDto user;
@@ -70,7 +71,7 @@ namespace com.ralderia.codebeamer.persistence.dto {
 			set {
 
 				// The raw entity type is kept as given, while the reference type id is translated:
-				// config items map to 9, the artifact types to the requirements type, and anything
+				// config items map to tracker items, the artifact types to the requirements type, and anything
 				// else passes through unchanged.
 				int? type = value;
 
@@ -78,7 +79,7 @@ namespace com.ralderia.codebeamer.persistence.dto {
 				{
 					if (CONFIG_ITEM.Equals(value))
 					{
-						type = 9;
+						type = GroupType.TRACKER_ITEM;
 					}
 					else if (ARTIFACTS.Contains(value))
 					{

@@ -73,22 +73,20 @@ namespace com.ralderia.codebeamer.persistence.dto {
             this.qualifier = qualifier;
         }
 
-        public ObjectFilterDto(ObjectFilterDto base_Renamed)
-            : base((com.ralderia.codebeamer.persistence.dto.@base.IdentifiableDto) base_Renamed) {
+        public ObjectFilterDto(ObjectFilterDto other)
+            : base(other) {
             // A null source gives an empty filter.
-            if (base_Renamed != null) {
-                this.type = base_Renamed.Type;
-                this.domain = base_Renamed.Domain;                
-                this.qualifier = base_Renamed.Qualifier;
+            if (other != null) {
+                this.type = other.Type;
+                this.domain = other.Domain;                
+                this.qualifier = other.Qualifier;
             }
         }
 
         public override int GetHashCode() {
             // Built from the same parts as Equals, so equal filters get equal hash codes.
-            HashCodeBuilder builder = new HashCodeBuilder().appendSuper(base.GetHashCode())
-                .append(Type).append(Domain).append(Qualifier);
-
-            return builder.toHashCode();
+            return new HashCodeBuilder().appendSuper(base.GetHashCode())
+                .append(Type).append(Domain).append(Qualifier).toHashCode();
         }
 
         public override bool Equals(Object obj) {
@@ -98,10 +96,8 @@ namespace com.ralderia.codebeamer.persistence.dto {
                 ObjectFilterDto those = (ObjectFilterDto) obj;
 
                 // Base equality comes first, then type, domain and qualifier must match.
-                EqualsBuilder builder = new EqualsBuilder().appendSuper(base.Equals(those)).append(
-                    Type, those.Type).append(Domain, those.Domain).append(qualifier, those.qualifier);
-
-                return builder.isEquals();
+                return new EqualsBuilder().appendSuper(base.Equals(those)).append(
+                    Type, those.Type).append(Domain, those.Domain).append(qualifier, those.qualifier).isEquals();
             }
             return false;
         }

@@ -216,7 +216,7 @@ namespace com.ralderia.codebeamer.persistence.dto {
         /// <summary>
         /// A null source gives an empty permission and does not throw.
         /// </summary>
-        public PermissionDto(PermissionDto permission) : base((@base.DescribeableDto) permission) {
+        public PermissionDto(PermissionDto permission) : base(permission) {
             if (permission != null) {
                 this.groupTypeId = permission.GroupTypeId;
                 this.details = permission.Details;
@@ -228,7 +228,7 @@ namespace com.ralderia.codebeamer.persistence.dto {
          * Other methods.
          */
         public override bool Equals(object obj) {
-            if ((Object) this == obj) {
+            if (this == obj) {
                 return true;
             } else if (!(obj is PermissionDto)) {
                 return false;

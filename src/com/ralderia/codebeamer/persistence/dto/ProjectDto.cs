@@ -367,9 +367,9 @@ namespace com.ralderia.codebeamer.persistence.dto {
 			return mountPoint;
 		}
 
-		public virtual void setMountPoint(string mountPont)
+		public virtual void setMountPoint(string mountPoint)
 		{
-			this.mountPoint = mountPont;
+			this.mountPoint = mountPoint;
 		}
 
 		public virtual string getSyncOptions()
