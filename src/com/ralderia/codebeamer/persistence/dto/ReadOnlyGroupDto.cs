@@ -46,13 +46,13 @@ namespace com.ralderia.codebeamer.persistence.dto
 		}
 
 
-		public override void setObjectId(int? obj_id) // NOSONAR ReadOnly
+		public override void setObjectId(int? objectId) // NOSONAR ReadOnly
 		{
 			throw new System.NotSupportedException("ReadOnlyGroupDto.setObjectId()");
 		}
 
 
-		public override void setProjectId(int? pid)
+		public override void setProjectId(int? projectId)
 		{
 			throw new System.NotSupportedException("ReadOnlyGroupDto.setProjectId()");
 		}

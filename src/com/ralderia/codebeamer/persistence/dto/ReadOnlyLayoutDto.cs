@@ -75,7 +75,7 @@ namespace com.ralderia.codebeamer.persistence.dto
 						foreach (System.Collections.DictionaryEntry f in fldmap)
 						{
 							TrackerLayoutLabelDto label = (TrackerLayoutLabelDto) f.Value;
-							if (label != null && (StringUtils.isNotBlank(label.getDefaultValue()) || true.Equals(label.getRequired())))
+							if (label != null && (StringUtils.isNotBlank(label.getDefaultValue()) || label.getRequired()))
 							{
 								copy[f.Key] = label is ReadOnlyDto ? label : new ReadOnlyLayoutLabelDto(label);
 							}

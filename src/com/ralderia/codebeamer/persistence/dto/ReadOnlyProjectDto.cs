@@ -123,7 +123,7 @@ namespace com.ralderia.codebeamer.persistence.dto
 			throw new NotSupportedException("ReadOnlyProjectDto.setKeyName()");
 		}
 
-		public override void setMountPoint(string mountPont)
+		public override void setMountPoint(string mountPoint)
 		{
 			throw new NotSupportedException("ReadOnlyProjectDto.setMountPoint()");
 		}

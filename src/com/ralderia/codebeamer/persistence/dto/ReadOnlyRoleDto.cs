@@ -45,7 +45,7 @@ namespace com.ralderia.codebeamer.persistence.dto
 			throw new NotSupportedException("ReadOnlyRoleDto.setDetails()");
 		}
 
-		public override void setLinked(bool v)
+		public override void setLinked(bool linked)
 		{
 			throw new NotSupportedException("ReadOnlyRoleDto.setLinked()");
 		}

@@ -42,7 +42,7 @@ namespace com.ralderia.codebeamer.persistence.dto
 			throw new System.NotSupportedException("ReadOnlyUserDto.setName()");
 		}
 
-		public override void setActivated(bool act)
+		public override void setActivated(bool activated)
 		{
 			throw new System.NotSupportedException("ReadOnlyUserDto.setActivated()");
 		}
@@ -67,12 +67,12 @@ namespace com.ralderia.codebeamer.persistence.dto
 			throw new System.NotSupportedException("ReadOnlyUserDto.setCountry()");
 		}
 
-		public override void setDateFormatPattern(string date_fmt)
+		public override void setDateFormatPattern(string pattern)
 		{
 			throw new System.NotSupportedException("ReadOnlyUserDto.setDateFormatPattern()");
 		}
 
-		public override void setDateTimeFormatPattern(string datetime_fmt)
+		public override void setDateTimeFormatPattern(string pattern)
 		{
 			throw new System.NotSupportedException("ReadOnlyUserDto.setDateTimeFormatPattern()");
 		}
@@ -87,7 +87,7 @@ namespace com.ralderia.codebeamer.persistence.dto
 			throw new System.NotSupportedException("ReadOnlyUserDto.setDownloadLimit()");
 		}
 
-		public override void setEauthid(string v)
+		public override void setEauthid(string eauthid)
 		{
 			throw new System.NotSupportedException("ReadOnlyUserDto.setEauthid()");
 		}
@@ -172,7 +172,7 @@ namespace com.ralderia.codebeamer.persistence.dto
 			throw new System.NotSupportedException("ReadOnlyUserDto.setTeamSize()");
 		}
 
-		public override void setTimeZonePattern(string tzp)
+		public override void setTimeZonePattern(string pattern)
 		{
 			throw new System.NotSupportedException("ReadOnlyUserDto.setTimeZonePattern()");
 		}

@@ -143,10 +143,10 @@ namespace com.ralderia.codebeamer.persistence.dto
 		/// <summary>
 		/// Set the value of isLinkedRole attribute
 		/// </summary>
-		/// <param name="v">is this role linked to a user or person?</param>
-		public virtual void setLinked(bool v)
+		/// <param name="linked">is this role linked to a user or person?</param>
+		public virtual void setLinked(bool linked)
 		{
-			linked = v;
+			this.linked = linked;
 		}
 
 		public override object Clone()

@@ -9,13 +9,6 @@ namespace com.ralderia.codebeamer.persistence.dto
 	using HashCodeBuilder = org.apache.commons.lang.builder.HashCodeBuilder;
 	using StringUtils = org.apache.commons.lang.StringUtils;
 
-	using BaseDto = BaseDto;
-	using IndexableDto = IndexableDto;
-	using NamedDto = NamedDto;
-	using ReferableDto = ReferableDto;
-
-	using IPrincipal = System.Security.Principal.IPrincipal;
-
 	/// <summary>
 	/// User account data passed over the remote interface. It also acts as an IPrincipal, but
 	/// Identity and IsInRole throw. Fields marked NonSerialized are not sent. After deserialization
@@ -155,7 +148,7 @@ namespace com.ralderia.codebeamer.persistence.dto
 		/// cached formatters. A copy made on the same side therefore keeps session state that
 		/// serialization would drop.
 		/// </summary>
-		public UserDto(UserDto user) : base((NamedDto)user)
+		public UserDto(UserDto user) : base(user)
 		{
 
 			if (user != null)
@@ -520,16 +513,13 @@ namespace com.ralderia.codebeamer.persistence.dto
 				if (compValue == 0 && cmp is UserDto)
 				{
 
-					int? id1 = getId();
-					int? id2 = ((UserDto)cmp).getId();
-
-					compValue = IdentifiableDto.compareInteger(id1, id2);
+					compValue = IdentifiableDto.compareInteger(getId(), ((UserDto)cmp).getId());
 				}
 			}
 			else if (obj is GenericPrincipal)
 			{
-				GenericPrincipal cmpp = (GenericPrincipal) obj;
-				compValue = NamedDto.compareStringIgnoreCase(getName(), cmpp.Identity.Name);
+				GenericPrincipal principal = (GenericPrincipal) obj;
+				compValue = NamedDto.compareStringIgnoreCase(getName(), principal.Identity.Name);
 			}
 			else
 			{
@@ -557,7 +547,7 @@ namespace com.ralderia.codebeamer.persistence.dto
 				if (obj is GenericPrincipal)
 				{
 					string login = ((GenericPrincipal) obj).Identity.Name;
-					return getName() == (object)login || (getName() != null && login != null && getName().Equals(login));
+					return getName() == login || (getName() != null && login != null && getName().Equals(login));
 				}
 			}
 			return false;
@@ -570,17 +560,17 @@ namespace com.ralderia.codebeamer.persistence.dto
 			return (new HashCodeBuilder(13,97)).appendSuper(45).append(getId()).append(getName()).toHashCode();
 		}
 
-		public virtual void setEauthid(string v)
+		public virtual void setEauthid(string eauthid)
 		{
 			// A blank or whitespace-only value is stored as null; any other value is stored
 			// trimmed.
-			if (v == null || v.Trim().Length == 0)
+			if (eauthid == null || eauthid.Trim().Length == 0)
 			{
-				eauthid = null;
+				this.eauthid = null;
 			}
 			else
 			{
-				eauthid = v.Trim();
+				this.eauthid = eauthid.Trim();
 			}
 		}
 
@@ -590,18 +580,18 @@ namespace com.ralderia.codebeamer.persistence.dto
 			return eauthid;
 		}
 
-		public virtual bool matches(string flt)
+		public virtual bool matches(string filter)
 		{
 			// Null, empty or "*" matches every user. Otherwise the filter is a case-insensitive
 			// substring search over name, real name, contact fields and skills. getName() must not
 			// be null here.
-			if (flt == null || flt.Length == 0 || flt.Equals("*"))
+			if (filter == null || filter.Length == 0 || filter.Equals("*"))
 			{
 				return true;
 			}
-			flt = flt.ToLower();
+			filter = filter.ToLower();
 			string realName = RealName;
-			return (getName().ToLower().IndexOf(flt) != -1 || (realName != null && realName.ToLower().IndexOf(flt) != -1) || (getEmail() != null && getEmail().ToLower().IndexOf(flt) != -1) || (getCompany() != null && getCompany().ToLower().IndexOf(flt) != -1) || (getAddress() != null && getAddress().ToLower().IndexOf(flt) != -1) || (getPhone() != null && getPhone().ToLower().IndexOf(flt) != -1) || (getMobile() != null && getMobile().ToLower().IndexOf(flt) != -1) || (getCountry() != null && getCountry().ToLower().IndexOf(flt) != -1) || (getCity() != null && getCity().ToLower().IndexOf(flt) != -1) || (getZip() != null && getZip().ToLower().IndexOf(flt) != -1) || (getSkills() != null && getSkills().ToLower().IndexOf(flt) != -1));
+			return (getName().ToLower().IndexOf(filter) != -1 || (realName != null && realName.ToLower().IndexOf(filter) != -1) || (getEmail() != null && getEmail().ToLower().IndexOf(filter) != -1) || (getCompany() != null && getCompany().ToLower().IndexOf(filter) != -1) || (getAddress() != null && getAddress().ToLower().IndexOf(filter) != -1) || (getPhone() != null && getPhone().ToLower().IndexOf(filter) != -1) || (getMobile() != null && getMobile().ToLower().IndexOf(filter) != -1) || (getCountry() != null && getCountry().ToLower().IndexOf(filter) != -1) || (getCity() != null && getCity().ToLower().IndexOf(filter) != -1) || (getZip() != null && getZip().ToLower().IndexOf(filter) != -1) || (getSkills() != null && getSkills().ToLower().IndexOf(filter) != -1));
 		}
 
 		public virtual string getPassword()
@@ -625,11 +615,11 @@ namespace com.ralderia.codebeamer.persistence.dto
 		}
 
 
-		public virtual void setActivated(bool act)
+		public virtual void setActivated(bool activated)
 		{
 			// Only these two status values are written here; isActivated checks just the first
 			// letter.
-			setStatus(act ? "activated" : "disabled");
+			setStatus(activated ? "activated" : "disabled");
 		}
 
 		public virtual bool isActivated()
@@ -834,13 +824,13 @@ namespace com.ralderia.codebeamer.persistence.dto
 			return dateFormatPattern;
 		}
 
-		public virtual void setDateFormatPattern(string date_fmt)
+		public virtual void setDateFormatPattern(string pattern)
 		{
 			try
 			{
 				// A blank pattern falls back to the default. If the pattern is rejected, the
 				// stored pattern string stays as given, but the formatter uses the default.
-				dateFormatPattern = trimToNull(date_fmt);
+				dateFormatPattern = trimToNull(pattern);
 				if (dateFormatPattern == null)
 				{
 					dateFormatPattern = DEFAULT_DATE_FORMAT;
@@ -858,9 +848,9 @@ namespace com.ralderia.codebeamer.persistence.dto
 			return dateTimeFormatPattern;
 		}
 
-		public virtual void setDateTimeFormatPattern(string datetime_fmt)
+		public virtual void setDateTimeFormatPattern(string pattern)
 		{
-			dateTimeFormatPattern = trimToNull(datetime_fmt);
+			dateTimeFormatPattern = trimToNull(pattern);
 			try
 			{
 				if (dateTimeFormatPattern == null)
@@ -880,12 +870,12 @@ namespace com.ralderia.codebeamer.persistence.dto
 			return timeZonePattern;
 		}
 
-		public virtual void setTimeZonePattern(string tzp)
+		public virtual void setTimeZonePattern(string pattern)
 		{
 			// The cached zone must be cleared before the formatters are rebuilt below, so that
 			// they pick up the new zone.
 			timeZone = null;
-			timeZonePattern = trimToNull(tzp);
+			timeZonePattern = trimToNull(pattern);
 			setDateTimeFormatPattern(getDateTimeFormatPattern());
 			setDateFormatPattern(getDateFormatPattern());
 		}
