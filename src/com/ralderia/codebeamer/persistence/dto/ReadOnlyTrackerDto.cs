@@ -62,7 +62,7 @@ namespace com.ralderia.codebeamer.persistence.dto {
 		  throw new System.NotSupportedException("ReadOnlyTrackerDto.setCreatedBy()");
 		}
 
-		public override void setKeyName(String shortName) {
+		public override void setKeyName(String keyName) {
 		  throw new System.NotSupportedException("ReadOnlyTrackerDto.setKeyName()");
 		}
 

@@ -515,14 +515,11 @@ namespace com.ralderia.codebeamer.persistence.dto
 			ProjectDto project = new ProjectDto();
             // A column that is empty or not a number throws FormatException here, and a short line
             // throws IndexOutOfRangeException.
-            System.Int32? projectId = new System.Int32?(System.Int32.Parse(data[i++]));
-			project.setId(projectId);
+            project.setId(System.Int32.Parse(data[i++]));
 			file.setProject(project);
-            System.Int32? fileId = new System.Int32?(System.Int32.Parse(data[i++]));
-			file.setId(fileId);
+            file.setId(System.Int32.Parse(data[i++]));
 			SourceDirectoryDto directory = new SourceDirectoryDto();
-            System.Int32? directoryId = new System.Int32?(System.Int32.Parse(data[i++]));
-			directory.setId(directoryId);
+            directory.setId(System.Int32.Parse(data[i++]));
 			file.Directory = directory;
 			file.FileTypeId = data[i++];
 			type = data[i++];
@@ -533,21 +530,21 @@ namespace com.ralderia.codebeamer.persistence.dto
 			packageName = data[i++];
 			className = data[i++];
 			name = data[i++];
-			startOffset = new System.Int32?(System.Int32.Parse(data[i++]));
-			endOffset = new System.Int32?(System.Int32.Parse(data[i++]));
-			highlightStarOffset = new System.Int32?(System.Int32.Parse(data[i++]));
-			highlightEndOffset = new System.Int32?(System.Int32.Parse(data[i++]));
-			startLine = new System.Int32?(System.Int32.Parse(data[i++]));
-			startColumn = new System.Int32?(System.Int32.Parse(data[i++]));
-			endLine = new System.Int32?(System.Int32.Parse(data[i++]));
-			endColumn = new System.Int32?(System.Int32.Parse(data[i++]));
+			startOffset = System.Int32.Parse(data[i++]);
+			endOffset = System.Int32.Parse(data[i++]);
+			highlightStarOffset = System.Int32.Parse(data[i++]);
+			highlightEndOffset = System.Int32.Parse(data[i++]);
+			startLine = System.Int32.Parse(data[i++]);
+			startColumn = System.Int32.Parse(data[i++]);
+			endLine = System.Int32.Parse(data[i++]);
+			endColumn = System.Int32.Parse(data[i++]);
 			// The attribute column holds a number and must parse.
-			attr = new System.Int32?(System.Int32.Parse(data[i++]));
+			attr = System.Int32.Parse(data[i++]);
 			returnType = StringUtils.trimToNull(data[i++]);
 			argumentTypes = StringUtils.trimToNull(data[i++]);
 			argumentNames = StringUtils.trimToNull(data[i++]);
-			deepestLevel = new System.Int32?(System.Int32.Parse(data[i++]));
-			numberOfStatements = new System.Int32?(System.Int32.Parse(data[i++]));
+			deepestLevel = System.Int32.Parse(data[i++]);
+			numberOfStatements = System.Int32.Parse(data[i++]);
 			comment = StringUtils.trimToNull(data[i++]);
 			originalArguments = StringUtils.trimToNull(data[i++]);
 			author = StringUtils.trimToNull(data[i++]);
@@ -557,7 +554,7 @@ namespace com.ralderia.codebeamer.persistence.dto
 				int idx = author.IndexOf('\n');
 				if (idx != - 1)
 				{
-					author = author.Substring(0, (idx) - (0)).Trim();
+					author = author.Substring(0, idx).Trim();
 				}
 			}
 			deprecated = StringUtils.trimToNull(data[i++]);
@@ -572,8 +569,8 @@ namespace com.ralderia.codebeamer.persistence.dto
 			version = StringUtils.trimToNull(data[i++]);
 			// The two trailing counts are the last columns read; extra columns after them are
 			// ignored.
-			numberOfArguments = new System.Int32?(System.Int32.Parse(data[i++]));
-			numberOfPamaremeters = new System.Int32?(System.Int32.Parse(data[i++]));
+			numberOfArguments = System.Int32.Parse(data[i++]);
+			numberOfPamaremeters = System.Int32.Parse(data[i++]);
 		}
 
 

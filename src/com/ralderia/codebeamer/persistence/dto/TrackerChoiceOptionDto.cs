@@ -22,11 +22,11 @@ namespace com.ralderia.codebeamer.persistence.dto
         {
         }
 
-        public TrackerChoiceOptionDto(TrackerDto tracker, int? field, int? id, String name, bool visible, int? offset)
+        public TrackerChoiceOptionDto(TrackerDto tracker, int? labelId, int? id, String name, bool visible, int? offset)
             : base(id, name)
         {
             this.tracker = tracker;
-            this.labelId = field;
+            this.labelId = labelId;
             this.visible = visible;
             this.offset = offset;
         }

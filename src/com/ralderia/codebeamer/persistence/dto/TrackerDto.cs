@@ -228,9 +228,9 @@ namespace com.ralderia.codebeamer.persistence.dto
 		/// <summary>
 		/// Sets the key.
 		/// </summary>
-		public virtual void setKeyName(string shortName)
+		public virtual void setKeyName(string keyName)
 		{
-			this.keyName = shortName;
+			this.keyName = keyName;
 		}
 
 		/// <summary>

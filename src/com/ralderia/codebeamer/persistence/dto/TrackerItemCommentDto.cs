@@ -72,14 +72,8 @@ namespace com.ralderia.codebeamer.persistence.dto {
                 // By item, then newer submission first, then higher id first, since both
                 // comparisons take the other object's value first.
                 if ((i = TrackerItemDto.compareTrackerItems(this.TrackerItem, comment.TrackerItem)) == 0) {
-                    DateTime? submittedAt = comment.SubmittedAt;
-                    DateTime? _SubmittedAt = this.SubmittedAt;
-
-                    if ((i = AbstractCommentDto.compareDates(submittedAt, _SubmittedAt)) == 0) {
-                        int? id = comment.getId();
-                        int? _id = this.getId();
-
-                        i = IdentifiableDto.compareInteger(id, _id);
+                    if ((i = AbstractCommentDto.compareDates(comment.SubmittedAt, this.SubmittedAt)) == 0) {
+                        i = IdentifiableDto.compareInteger(comment.getId(), this.getId());
                     }
                 }
             } else {

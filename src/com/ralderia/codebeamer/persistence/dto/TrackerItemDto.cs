@@ -168,8 +168,7 @@ namespace com.ralderia.codebeamer.persistence.dto
                     }
                     else
                     {
-                        int? pid = parent.getId();
-                        item = new TrackerItemDto(pid);
+                        item = new TrackerItemDto(parent.getId());
                         item.Tracker = tracker;
                         parent = item;
                     }
@@ -186,7 +185,7 @@ namespace com.ralderia.codebeamer.persistence.dto
 
         public virtual bool SubTask
         {
-            get { return !(Parent == null); }
+            get { return Parent != null; }
         }
 
         public virtual IList Children
@@ -248,7 +247,7 @@ namespace com.ralderia.codebeamer.persistence.dto
 
         public virtual bool WaitingForApproval
         {
-            get { return !(Approver == null); }
+            get { return Approver != null; }
         }
 
         public virtual IList AssignedTo
@@ -851,9 +850,7 @@ namespace com.ralderia.codebeamer.persistence.dto
                 TrackerItemDto that = (TrackerItemDto)obj;
                 if ((value = TrackerDto.compareTrackers(this.Tracker, that.Tracker)) == 0)
                 {
-                    int? lhs = getId();
-                    int? rhs = that.getId();
-                    value = compareInteger(lhs, rhs);
+                    value = compareInteger(getId(), that.getId());
                 }
             }
             else if (obj is ReferableDto)

@@ -116,15 +116,13 @@ com.ralderia.codebeamer.persistence.dto
 
         public virtual com.ralderia.codebeamer.persistence.dto.TrackerLayoutLabelDto getMatchingField(com.ralderia.codebeamer.persistence.dto.TrackerLayoutLabelDto field)
         {
-            com.ralderia.codebeamer.persistence.dto.TrackerLayoutLabelDto matching = null;
             // Needs a field with an id and a non-empty layout; otherwise the result is null.
             if (field != null && field.getId() != null && fields != null && fields.Count != 0)
             {
-                com.ralderia.codebeamer.persistence.dto.TrackerLayoutLabelDto byId = (com.ralderia.codebeamer.persistence.dto.TrackerLayoutLabelDto)MapTable[field.getId()];
-                matching = byId;
+                com.ralderia.codebeamer.persistence.dto.TrackerLayoutLabelDto matching = (com.ralderia.codebeamer.persistence.dto.TrackerLayoutLabelDto)MapTable[field.getId()];
                 // Falls back to a case-insensitive label search when the id is unknown or names a
                 // field with another label.
-                if (byId == null || com.ralderia.codebeamer.persistence.dto.@base.NamedDto.compareStringIgnoreCase(matching.getLabel(), field.getLabel()) != 0)
+                if (matching == null || com.ralderia.codebeamer.persistence.dto.@base.NamedDto.compareStringIgnoreCase(matching.getLabel(), field.getLabel()) != 0)
                 {
                     matching = getFieldByName(field.getLabel());
                 }
@@ -197,15 +195,15 @@ com.ralderia.codebeamer.persistence.dto
         /// </since>
         public static System.Collections.IDictionary buildFieldMap(System.Collections.ICollection fields)
         {
-            System.Collections.IDictionary first = null;
+            System.Collections.IDictionary map = null;
             // Null for a null or empty collection, not an empty map.
             if (fields != null && fields.Count != 0)
             {
-                first = new System.Collections.Hashtable(fields.Count);
+                map = new System.Collections.Hashtable(fields.Count);
                 foreach (object item in fields)
-                    first[((com.ralderia.codebeamer.persistence.dto.TrackerLayoutLabelDto)item).getId()] = item;
+                    map[((com.ralderia.codebeamer.persistence.dto.TrackerLayoutLabelDto)item).getId()] = item;
             }
-            return first;
+            return map;
         }
 
         /// <summary>{@inheritDoc} </summary>

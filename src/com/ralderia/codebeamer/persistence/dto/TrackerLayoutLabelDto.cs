@@ -163,8 +163,8 @@ namespace com.ralderia.codebeamer.persistence.dto
 		{
 			get
 			{
-				string tmp = getLabel();
-				if (tmp == null)
+				string text = getLabel();
+				if (text == null)
 				{
 					// A null label comes back as an empty string, so callers can use the result
 					// without a null check.
@@ -175,12 +175,12 @@ namespace com.ralderia.codebeamer.persistence.dto
 					// The length is taken before the replace. If no <BR> was replaced, each &nbsp;
 					// becomes a space; otherwise each &nbsp; is removed, since the <BR> already
 					// gave a space. For example "A<BR>&nbsp;B" gives "A B".
-					int before = tmp.Length;
+					int before = text.Length;
            
-					tmp = org.apache.commons.lang.StringUtils.replace(tmp, "<BR>", " ");
-					string spacer = (before == tmp.Length ? " " : "");
-					tmp = org.apache.commons.lang.StringUtils.replace(tmp, "&nbsp;", spacer);
-					return tmp;
+					text = org.apache.commons.lang.StringUtils.replace(text, "<BR>", " ");
+					string spacer = (before == text.Length ? " " : "");
+					text = org.apache.commons.lang.StringUtils.replace(text, "&nbsp;", spacer);
+					return text;
 				}
 			}
 		}
@@ -230,8 +230,7 @@ namespace com.ralderia.codebeamer.persistence.dto
 				int? id = getId();
 				if (id != null)
 				{
-					int value_ = id.Value;
-					switch (value_)
+					switch (id.Value)
 					{
               
 						case ESTIMATED_H_LABEL_ID:
@@ -288,8 +287,7 @@ namespace com.ralderia.codebeamer.persistence.dto
 				int? id = getId();
 				if (id != null)
 				{
-					int value_ = id.Value;
-					switch (value_)
+					switch (id.Value)
 					{
               
 						case TRACKER_KEY_NAME_LABEL_ID:
@@ -335,8 +333,7 @@ namespace com.ralderia.codebeamer.persistence.dto
 				int? id = getId();
 				if (id != null)
 				{
-					int value_ = id.Value;
-					switch (value_)
+					switch (id.Value)
 					{
               
 						// Name, assignee and key name columns override the class that comes from
@@ -630,7 +627,7 @@ namespace com.ralderia.codebeamer.persistence.dto
 		public virtual void setInputType(int inputType)
 		{
 			// Zero (TEXT) and negatives are stored as null. getInputType reads null back as TEXT.
-			setValueType(inputType > 0 ? (int? ) inputType : null);
+			setValueType(inputType > 0 ? inputType : null);
 		}
 
 		public virtual int getInputType()
@@ -642,8 +639,7 @@ namespace com.ralderia.codebeamer.persistence.dto
 			int? id = getId();
 			if (id != null)
 			{
-				int value_ = id.Value;
-				switch (value_)
+				switch (id.Value)
 				{
 
 					case SUBMITTED_AT_LABEL_ID:
@@ -766,14 +762,14 @@ namespace com.ralderia.codebeamer.persistence.dto
 
 			// A null ID becomes 0 in the switch, and 0 is not listed there, so null falls through
 			// to this range test and gives false.
-			return (((lbl_id >= 1000) && (lbl_id < 10000)) ? true : false);
+			return ((lbl_id >= 1000) && (lbl_id < 10000));
 		}
 
 		/// <returns> <code>true</code> if given is an ID of a custom field. </returns>
 		public static bool isUserDefined(int? fld_id)
 		{
 			// A null ID compares false, so it is never user defined.
-			return (fld_id >= 10000 ? true : false);
+			return (fld_id >= 10000);
 		}
 
 		/// <returns> the index of a custom field in <code>Item.customField#[ ]</code>
@@ -942,13 +938,13 @@ namespace com.ralderia.codebeamer.persistence.dto
 		{
 			// When writable is false the field is also accessible if it is visible, even if it is
 			// not editable.
-			bool result = true.Equals(getEditable());
+			bool result = getEditable();
 			//dirty hack to prevent aggregated parent's edit clenning in gui the values
 			if (result && getAggregationRuleId() != null && getDistributionRuleId() == null)
 			{
 				result = item == null || item.getId() == null || item.Children == null || item.Children.Count == 0;
 			}
-			return (writable ? result : result || true.Equals(getVisible()));
+			return (writable ? result : result || getVisible());
 		}
 
 		/// <summary>
@@ -1247,11 +1243,10 @@ namespace com.ralderia.codebeamer.persistence.dto
 						result = double.Parse(strval);
 						break;
 					case DATE:
-						// Dates longer than ten characters are parsed with the GMT pattern
+						// Dates longer than the GMT date pattern are parsed with the GMT pattern
 						// directly; shorter ones are parsed while holding a lock on the date
-						// format string. The limit reuses ESTIMATED_H_LABEL_ID, so its value 10
-						// counts here as a length and not as a field ID.
-						if (strval.Length > ESTIMATED_H_LABEL_ID)
+						// format string.
+						if (strval.Length > GMTDateFormat.Length)
 						{
 							result = DateTime.Parse(strval, getGMTDateTimeFormat());
 						}
