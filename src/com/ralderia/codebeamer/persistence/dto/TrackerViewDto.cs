@@ -185,7 +185,7 @@ namespace com.ralderia.codebeamer.persistence.dto
 				// With no usable sorting the order falls back to ascending.
 				if (sorting == null || "".Equals(sorting.Trim()) || sorting.IndexOf('-') == -1)
 				{
-					return "A";
+					return ASCENDING;
 				}
 				else
 				{
@@ -201,11 +201,11 @@ namespace com.ralderia.codebeamer.persistence.dto
 						defOrder = sorting.Substring(sorting.IndexOf('-') + 1);
 					}
 					// Anything that does not start with "A" is treated as descending.
-					if (defOrder.StartsWith("A"))
+					if (defOrder.StartsWith(ASCENDING))
 					{
-						return "A";
+						return ASCENDING;
 					}
-					return "D";
+					return DESCENDING;
 				}
 			}
 		}

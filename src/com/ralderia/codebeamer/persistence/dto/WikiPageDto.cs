@@ -3,6 +3,7 @@ namespace com.ralderia.codebeamer.persistence.dto {
 using System;
 using com.ralderia.codebeamer.persistence.dto.@base;
 using org.apache.commons.lang;
+using com.ralderia.codebeamer.remoting;
 
 /**
  * Class Wiki
@@ -43,7 +44,7 @@ using org.apache.commons.lang;
          */
         public virtual bool ProjectPage{
             get {
-                return isA(6);
+                return isA(ArtifactType.PROJECT_WIKIPAGE);
             }
         }
 
@@ -60,13 +61,13 @@ using org.apache.commons.lang;
 
         public virtual bool ProjectNavigationBarPage{
             get {
-                return isA(7);
+                return isA(ArtifactType.PROJECT_NAVIGATIONBAR_WIKIPAGE);
             }
         }
 
         public virtual bool TrackerPage{
             get {
-                return isA(11);
+                return isA(ArtifactType.TRACKER_WIKIPAGE);
             }
         }
 
@@ -83,7 +84,7 @@ using org.apache.commons.lang;
          */
         public virtual bool UserPage{
             get {
-                return isA(8);
+                return isA(ArtifactType.USER_WIKIPAGE);
             }
         }
 

@@ -71,18 +71,18 @@ namespace com.ralderia.codebeamer.persistence.dto
 			}
 		}
 
-		public override bool Equals(object arg0)
+		public override bool Equals(object obj)
 		{
-			if (!(arg0 is WorkingSetDto))
+			if (!(obj is WorkingSetDto))
 			{
 				return false;
 			}
-			if (this == arg0)
+			if (this == obj)
 			{
 				return true;
 			}
 
-			WorkingSetDto that = (WorkingSetDto) arg0;
+			WorkingSetDto that = (WorkingSetDto) obj;
 
 			return (new EqualsBuilder()).append(this.getId(), that.getId()).isEquals();
 		}

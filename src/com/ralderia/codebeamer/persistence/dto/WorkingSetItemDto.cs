@@ -95,14 +95,14 @@ namespace com.ralderia.codebeamer.persistence.dto {
 		/// <summary>
 		/// Equality rests on the id alone, so two unsaved entries with null ids compare equal.
 		/// </summary>
-		public override bool Equals(Object arg0) {
-			if (!(arg0 is WorkingSetItemDto)) {
+		public override bool Equals(Object obj) {
+			if (!(obj is WorkingSetItemDto)) {
 			  return false;
 			}
-			if (this == arg0) {
+			if (this == obj) {
 			  return true;
 			}
-			WorkingSetItemDto rhs = (WorkingSetItemDto) arg0;
+			WorkingSetItemDto rhs = (WorkingSetItemDto) obj;
 			return (new EqualsBuilder()).append(getId(), rhs.getId()).isEquals();
 		}
 
