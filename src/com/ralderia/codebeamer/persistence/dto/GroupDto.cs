@@ -1,6 +1,7 @@
 namespace com.ralderia.codebeamer.persistence.dto
 {
 	using System;
+	using com.ralderia.codebeamer.remoting;
 
 	using ReferenceDto = com.ralderia.codebeamer.persistence.dto.@base.ReferenceDto;
 	using ReferenceHolderDto = com.ralderia.codebeamer.persistence.dto.@base.ReferenceHolderDto;
@@ -21,10 +22,10 @@ namespace com.ralderia.codebeamer.persistence.dto
 		public static readonly int? UNSET_ID = -1;
 
 		/// <summary>
-		/// Built with group id 1, type id 1 and object id UNSET_ID. The two null arguments are
-		/// passed as projectId and parentId.
+		/// Built with group id 1, the user account type and object id UNSET_ID. The two null
+		/// arguments are passed as projectId and parentId.
 		/// </summary>
-		public static readonly GroupDto ACCOUNT_GROUP = new GroupDto(1, 1, UNSET_ID);
+		public static readonly GroupDto ACCOUNT_GROUP = new GroupDto(1, GroupType.USER_ACCOUNT, UNSET_ID);
 
 		private int? parentId = null;
 		/// <summary>
