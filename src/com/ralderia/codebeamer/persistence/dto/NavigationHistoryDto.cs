@@ -71,8 +71,8 @@ namespace com.ralderia.codebeamer.persistence.dto {
 			set {
 
 				// The raw entity type is kept as given, while the reference type id is translated:
-				// config items map to tracker items, the artifact types to the requirements type, and anything
-				// else passes through unchanged.
+				// config items map to tracker items, the artifact types to the requirements type, and
+				// anything else passes through unchanged.
 				int? type = value;
 
 				if (value != null)
